@@ -1,0 +1,17 @@
+namespace DrareTec
+{
+    /// <summary>
+    /// 提示框的外觀。
+    /// </summary>
+    public enum LTipLook
+    {
+        /// <summary>
+        /// 提示框有四邊，沒有填滿。
+        /// </summary>
+        Bar = 0,
+        /// <summary>
+        /// 提示框沒有邊、全部填滿。
+        /// </summary>
+        Fill = 1,
+    }
+}
