@@ -21,7 +21,7 @@ namespace VellaRio.FILE
             在上面两个条件同时满足的情况下，两个方法返回的值是不一样的。
             另外，上述的两个方法是Assembly的两个静态方法，如果调用这两个方法的程序集是托管的程序集，返回的是一个程序集对象，如果调用这两个方法的程序集是未托管的程序集，则返回值是null。
             */
-            string sCodeBase = Assembly.GetCallingAssembly().GetName().CodeBase;
+            string sCodeBase = new Uri(Assembly.GetCallingAssembly().GetName().CodeBase).LocalPath;
 
             string FilePath = System.IO.Path.GetDirectoryName(sCodeBase);
 
@@ -29,8 +29,7 @@ namespace VellaRio.FILE
 
             string sFileExtension = System.IO.Path.GetExtension(sCodeBase);
 
-            //去掉 file:\\
-            string sFileFolder = FilePath.Substring(6);
+            string sFileFolder = FilePath;
 
             string sFile = System.IO.Path.GetFileName(sCodeBase);
 
@@ -283,7 +282,7 @@ namespace VellaRio.FILE
                 }
                 else
                 {
-                    string[] cuts = sPath.Split(new char[] { '\\' });
+                    string[] cuts = sPath.Split(new char[] { '\\', '/' });
                     // For a folder, the "root" is actually its last path piece, the folder's own
                     // name. CopyDir2 uses this value as the name of the target subfolder.
                     sRootPath = cuts[cuts.Length - 1];
