@@ -66,21 +66,21 @@ namespace Desktop2
         private void pLoad()
         {
             string S_NAME = args[0];
-            string Main = LESLIE_INI.Read("MAIN", "MainHandle", sPathI);
+            string Main = VELLATRA_INI.Read("MAIN", "MainHandle", sPathI);
             mainHandle = new IntPtr(Convert.ToInt32(Main));
             // Publishes this window's handle so the controlling app can send it messages.
-            LESLIE_INI.Write(S_NAME, "Handle", this.Handle.ToString(), sPathI);
-            string Backcolor = LESLIE_INI.Read(S_NAME, "Backcolor", sPathI);
-            string Forecolor = LESLIE_INI.Read(S_NAME, "Forecolor", sPathI);
-            string Font = LESLIE_INI.Read(S_NAME, "Font", sPathI);
-            string Opacity = LESLIE_INI.Read(S_NAME, "Opacity", sPathI);
-            string Show = LESLIE_INI.Read(S_NAME, "Show", sPathI);
-            string Topmost = LESLIE_INI.Read(S_NAME, "Topmost", sPathI);
-            string Fix = LESLIE_INI.Read(S_NAME, "Fix", sPathI);
-            string NoBG = LESLIE_INI.Read(S_NAME, "NoBG", sPathI);
-            string Autosize = LESLIE_INI.Read(S_NAME, "Autosize", sPathI);
-            string Cross = LESLIE_INI.Read(S_NAME, "Cross", sPathI);
-            string Location = LESLIE_INI.Read(S_NAME, "Location", sPathI);
+            VELLATRA_INI.Write(S_NAME, "Handle", this.Handle.ToString(), sPathI);
+            string Backcolor = VELLATRA_INI.Read(S_NAME, "Backcolor", sPathI);
+            string Forecolor = VELLATRA_INI.Read(S_NAME, "Forecolor", sPathI);
+            string Font = VELLATRA_INI.Read(S_NAME, "Font", sPathI);
+            string Opacity = VELLATRA_INI.Read(S_NAME, "Opacity", sPathI);
+            string Show = VELLATRA_INI.Read(S_NAME, "Show", sPathI);
+            string Topmost = VELLATRA_INI.Read(S_NAME, "Topmost", sPathI);
+            string Fix = VELLATRA_INI.Read(S_NAME, "Fix", sPathI);
+            string NoBG = VELLATRA_INI.Read(S_NAME, "NoBG", sPathI);
+            string Autosize = VELLATRA_INI.Read(S_NAME, "Autosize", sPathI);
+            string Cross = VELLATRA_INI.Read(S_NAME, "Cross", sPathI);
+            string Location = VELLATRA_INI.Read(S_NAME, "Location", sPathI);
             Color C_BC;
             // An empty value falls back to white; otherwise the value must be in the format pSave
             // writes.
@@ -126,7 +126,7 @@ namespace Desktop2
             pSetCross();
             鼠标穿透ToolStripMenuItem.Checked = this.bCross;
 
-            string N = LESLIE_INI.Read(S_NAME, "NAME", sPathI);
+            string N = VELLATRA_INI.Read(S_NAME, "NAME", sPathI);
             if (string.IsNullOrEmpty(N)) N = "Nova 桌面便笺2"; 
             this.lbl_Title.Text = N;
             Size S = TextRenderer.MeasureText(this.lbl_Title.Text, this.Font);
@@ -165,7 +165,7 @@ namespace Desktop2
         /// </summary>
         private void pSave()
         {
-            LESLIE_INI_GENERAL.L_pEdit(args[0], sPathI, this.lbl_Title.Text, new Dictionary<string, string>()
+            VELLATRA_INI_GENERAL.L_pEdit(args[0], sPathI, this.lbl_Title.Text, new Dictionary<string, string>()
                 {
                     { "Backcolor", cc.ConvertToInvariantString(this.lbl_Title.BackColor)},
                     { "Forecolor", cc.ConvertToInvariantString(this.lbl_Title.ForeColor)},
@@ -346,7 +346,7 @@ namespace Desktop2
         {
             // The paths are set here, before pLoad reads them. pLoad also needs the window handle,
             // which exists by Load.
-            sPathRoot = LESLIE_FILE.Path(0);
+            sPathRoot = VELLATRA_FILE.Path(0);
             sPathI = sPathRoot + "\\LDN2.ini";
             sPathNotes = sPathRoot + "\\Notes";
             // Leaving the editor hides it and saves the note text.
@@ -373,7 +373,7 @@ namespace Desktop2
             // settings are saved after the call so the stored Location matches the window.
             if (e.Clicks == 1)
             {
-                LESLIE_FORM.Fix(this.bFix, this.Handle);
+                VELLATRA_FORM.Fix(this.bFix, this.Handle);
                 pSave();
                 pShowLocation();
             }

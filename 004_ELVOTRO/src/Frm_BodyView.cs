@@ -9,6 +9,7 @@ using DrareTec;
 
 using VellaRio.FILE;
 using VellaRio.TEXT;
+using VellaRio.SQL;
 
 using FENDEDOR;
 

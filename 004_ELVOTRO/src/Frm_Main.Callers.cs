@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using LNInterface;
+using VellaRio.SQL;
 
 namespace ELVOTRO
 {
@@ -35,7 +36,7 @@ namespace ELVOTRO
             tFrm.L_Color = cc.ConvertToInvariantString(treeView_Mode.SelectedNode.ForeColor);
             if (tFrm.ShowDialog() == DialogResult.OK)
             {
-                VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2 tPara = new VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2(
+                VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2 tPara = new VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2(
                     Res_Sql.s_sql_update_mode, new System.Collections.Generic.Dictionary<string, object>()
                     {
                         { "NAME",tFrm.L_Name },
@@ -89,16 +90,16 @@ namespace ELVOTRO
                 // category's guid are first given its name as their category, and only then is the
                 // category row deleted. Reversing the order would drop the guid before the notes
                 // were moved off it.
-                System.Collections.Generic.List<VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2> tPara
-                    = new System.Collections.Generic.List<VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2>()
+                System.Collections.Generic.List<VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2> tPara
+                    = new System.Collections.Generic.List<VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2>()
                 {
-                    new VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2(
+                    new VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2(
                     Res_Sql.s_sql_update_main_mode_where_mode, new System.Collections.Generic.Dictionary<string, object>()
                     {
                         { "MODENEW",dicModeGuidName[sModeMineGuid] },
                         { "MODEOLD",sModeMineGuid }
                     }),
-                    new VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2(
+                    new VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2(
                     Res_Sql.s_sql_delete_mode, new System.Collections.Generic.Dictionary<string, object>()
                     {
                         { "GUIDMINE",sModeMineGuid }
@@ -150,11 +151,11 @@ namespace ELVOTRO
             tFrm.L_dicNameGuid = tDicNameGuid;
             if (tFrm.ShowDialog() == DialogResult.OK)
             {
-                System.Collections.Generic.List<VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2> tPara = new System.Collections.Generic.List<VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2>();
+                System.Collections.Generic.List<VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2> tPara = new System.Collections.Generic.List<VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2>();
                 int tIndex = 0;
                 foreach (string item in tFrm.L_Guids)
                 {
-                    tPara.Add(new VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2(
+                    tPara.Add(new VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2(
                         Res_Sql.s_sql_update_mode_auto, new System.Collections.Generic.Dictionary<string, object>()
                         {
                             { "AUTO",DateTime.Now.Ticks + tIndex++},
@@ -197,7 +198,7 @@ namespace ELVOTRO
             if (tFrm.ShowDialog() == DialogResult.OK)
             {
                 string tSelectGuid = tFrm.L_SelectGuid;
-                VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2 tPara = new VellaRio.SQL.LESLIE_SQLITE_NEW.CPara2(
+                VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2 tPara = new VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2(
                     Res_Sql.s_sql_update_mode_parent, new System.Collections.Generic.Dictionary<string, object>()
                     {
                         { "GUIDPARENT",tSelectGuid},
@@ -313,7 +314,7 @@ namespace ELVOTRO
             if (tDt != null && tDt.Rows.Count > 0)
             {
                 string tNote = L_Func.DBToString(tDt.Rows[0]["NOTE"]);
-                MessageBox.Show(VellaRio.TEXT.LESLIE_REFLECTION.RString(sAttachNoteTip), "附件备注");
+                MessageBox.Show(VellaRio.TEXT.VELLATRA_REFLECTION.RString(sAttachNoteTip), "附件备注");
             }
             else
             {

@@ -3,6 +3,7 @@ using FENDEDOR;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using VellaRio.SQL;
 
 namespace ELVOTRO {
     public partial class Frm_Mgr2 : Form {

@@ -11,7 +11,7 @@ namespace ELVOTRO
     /// </summary>
     public class L_EventArgs : EventArgs
     {
-        public L_EventArgs(LESLIE_SQLITE_NEW lsn)
+        public L_EventArgs(VELLATRA_SQLITE_NEW lsn)
         {
             this.LSN = lsn;
         }
@@ -37,7 +37,7 @@ namespace ELVOTRO
             this.Context = context;
         }
 
-        public LESLIE_SQLITE_NEW LSN { get; set; }
+        public VELLATRA_SQLITE_NEW LSN { get; set; }
 
         public bool AddEdit { get; set; }
 

@@ -301,6 +301,14 @@ namespace VellaRio.FILE
         }
 
         /// <summary>
+        /// 文件夹的名称（路径最后一段），即 CopyDir2 在目标下建的子文件夹名
+        /// </summary>
+        public static string PathPlus(string sPath)
+        {
+            return PathPlus(sPath, false, 0);
+        }
+
+        /// <summary>
         /// 在此文件运行处打开资源管理器
         /// </summary>
         public static void LocateFile(string sPath)
@@ -476,6 +484,22 @@ namespace VellaRio.FILE
             {
                 bw.Write(fileBytes);
             }
+        }
+    }
+
+    /// <summary>
+    /// VELLATRA_FILE 方法的扩展写法
+    /// </summary>
+    public static class VELLATRA_FILE_EX
+    {
+        public static string PathPlus(this string sPath, bool isFileFolder, int iType)
+        {
+            return VELLATRA_FILE.PathPlus(sPath, isFileFolder, iType);
+        }
+
+        public static void BytesToFile(this byte[] fileBytes, string sFilePath)
+        {
+            VELLATRA_FILE.BytesToFile(fileBytes, sFilePath);
         }
     }
 }

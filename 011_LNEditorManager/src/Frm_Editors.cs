@@ -67,7 +67,7 @@ namespace LNEditorManager
                 AggregateCatalog aggregateCatalog = new AggregateCatalog();
                 // The assembly is loaded from a byte array rather than a path, so the DLL in the
                 // temp folder is not held open by the load.
-                var assembly = Assembly.Load(LESLIE_FILE.FileToBytes(sPathEditor));
+                var assembly = Assembly.Load(VELLATRA_FILE.FileToBytes(sPathEditor));
                 var assemblyCatalog = new AssemblyCatalog(assembly);
                 aggregateCatalog.Catalogs.Add(assemblyCatalog);
                 var container = new CompositionContainer(aggregateCatalog);
@@ -228,7 +228,7 @@ namespace LNEditorManager
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 var p = openFileDialog1.FileName;
-                var s = LESLIE_ZIP.UnZip(p, L_PathUnZip, "elvotroeditor", false);
+                var s = VELLATRA_ZIP.UnZip(p, L_PathUnZip, "elvotroeditor", false);
                 if (!string.IsNullOrEmpty(s))
                 {
                     MessageBox.Show("读取编辑器信息时出错！\r\n" + s, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -241,7 +241,7 @@ namespace LNEditorManager
                 }
                 else
                 {
-                    L_DllName = LESLIE_INI.Read("MAIN", "DLLNAME", L_PathUnZip + "\\LNEditor.ini");
+                    L_DllName = VELLATRA_INI.Read("MAIN", "DLLNAME", L_PathUnZip + "\\LNEditor.ini");
                     if (!pIsInUnZipPath(L_DllName))
                     {
                         MessageBox.Show("编辑器安装包已损坏！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

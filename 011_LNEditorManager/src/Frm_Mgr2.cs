@@ -29,7 +29,7 @@ namespace LNEditorManager
         }
 
 #region 字段
-        private LESLIE_SQLITE_NEW lsql_Editor = null;
+        private VELLATRA_SQLITE_NEW lsql_Editor = null;
         private string sPathEditor = "";
         private string sPathRoot = "";
         /// <summary>
@@ -130,7 +130,7 @@ namespace LNEditorManager
                 // 开始引用MEF类库
                 AggregateCatalog catalog = new AggregateCatalog();
                 // 引用Editor程序集，这个是主程序自带
-                Assembly assembly = Assembly.Load(LESLIE_FILE.FileToBytes(sPath));
+                Assembly assembly = Assembly.Load(VELLATRA_FILE.FileToBytes(sPath));
                 AssemblyCatalog catalog1 = new AssemblyCatalog(assembly);
                 // 添加程序集到路径
                 catalog.Catalogs.Add(catalog1);
@@ -154,11 +154,11 @@ namespace LNEditorManager
         {
             // Every path below is built from this root: the database, the Editor and TEMP folders,
             // and the main program.
-            this.sPathRoot = LESLIE_FILE.Path(0);
+            this.sPathRoot = VELLATRA_FILE.Path(0);
             this.sPathEditor = this.sPathRoot + "\\LNEditor.dll";
 
             // The database file is LNEditor.dll in the root folder, opened with a password.
-            this.lsql_Editor = new LESLIE_SQLITE_NEW("data source=" + this.sPathEditor +
+            this.lsql_Editor = new VELLATRA_SQLITE_NEW("data source=" + this.sPathEditor +
                                             ";password=" + L_Func.DecodeBase64_2(Res_Sql.s_sql_editor_p.Substring(2)));
 
             this.Text = "LESLIE NOTE 编辑器管理";
@@ -306,8 +306,8 @@ namespace LNEditorManager
                     }
 
                     // 开始追加到库
-                    List<LESLIE_SQLITE_NEW.cParameter> cp =
-                                        new List<LESLIE_SQLITE_NEW.cParameter>();
+                    List<VELLATRA_SQLITE_NEW.cParameter> cp =
+                                        new List<VELLATRA_SQLITE_NEW.cParameter>();
 
                     List<string> lsColsMain = new List<string>()
                     {
@@ -332,11 +332,11 @@ namespace LNEditorManager
                         MainGuid, DateTime.Now.Ticks, dicMain["导出名称"], dicMain["名称"],
                         (dicMain["是否是纯文本"] == "是" ? "1" : "0"), dicMain["支持文件格式"],
                         dicMain["版本"], dicMain["LESLIE NOTE最低版本"],
-                        dicMain["作者"], frmEdit.L_DllName, LESLIE_FILE.PathPlus(PathUnZip),
+                        dicMain["作者"], frmEdit.L_DllName, VELLATRA_FILE.PathPlus(PathUnZip),
                         (dicMain["是否是官方发布"] == "是" ? "1" : "0"),
                         (dicMain["是否是官方发布"] == "是" ? dicMain["官方编码"] : "")
                     };
-                    cp.Add(new LESLIE_SQLITE_NEW.cParameter()
+                    cp.Add(new VELLATRA_SQLITE_NEW.cParameter()
                     {
                         cParaName = lsColsMain,
                         cParaValue = lsValuesMain,
@@ -352,7 +352,7 @@ namespace LNEditorManager
                             Guid.NewGuid().ToString("N"), DateTime.Now.Ticks,MainGuid,p.Key, p.Value
                         };
 
-                        cp.Add(new LESLIE_SQLITE_NEW.cParameter()
+                        cp.Add(new VELLATRA_SQLITE_NEW.cParameter()
                         {
                             cParaName = lsColsChild,
                             cParaValue = lsAuthor,
@@ -368,7 +368,7 @@ namespace LNEditorManager
                             Guid.NewGuid().ToString("N"), DateTime.Now.Ticks,MainGuid,p.Key, p.Value
                         };
 
-                        cp.Add(new LESLIE_SQLITE_NEW.cParameter()
+                        cp.Add(new VELLATRA_SQLITE_NEW.cParameter()
                         {
                             cParaName = lsColsChild,
                             cParaValue = lsAuthor,
@@ -384,7 +384,7 @@ namespace LNEditorManager
                     }
 
                     // 移动文件夹
-                    LESLIE_FILE.CopyDir2(PathUnZip, this.sPathRoot + "\\Editor");
+                    VELLATRA_FILE.CopyDir2(PathUnZip, this.sPathRoot + "\\Editor");
 
                     // 重加载List
                     tBtn_Refresh_Click(sender,e);
@@ -547,7 +547,7 @@ namespace LNEditorManager
                     string PathZip = this.openFileDialog1.FileName;
                     // Unpacks into a fresh GUID-named folder under TEMP, so separate updates never
                     // share files.
-                    string sErr = LESLIE_ZIP.UnZip(PathZip, PathRoot, "elvotroeditor");
+                    string sErr = VELLATRA_ZIP.UnZip(PathZip, PathRoot, "elvotroeditor");
                     if (!string.IsNullOrEmpty(sErr))
                     {
                         MessageBox.Show("读取编辑器信息时出错！\r\n" + sErr,
@@ -564,7 +564,7 @@ namespace LNEditorManager
                     }
 
                     // 加载临时的编辑器
-                    string sDllName = LESLIE_INI.Read("MAIN",  "DLLNAME",PathRoot + "\\LNEditor.ini" );
+                    string sDllName = VELLATRA_INI.Read("MAIN",  "DLLNAME",PathRoot + "\\LNEditor.ini" );
                     string sDllPath = PathRoot + "\\" + sDllName;
                     if (this.pLoadEditors(sDllPath ))
                     {
@@ -594,7 +594,7 @@ namespace LNEditorManager
                                     {
                                         sVersionNow, sLnvLowestNow, sGuid, 
                                     };
-                                    sErr = lsql_Editor.ExecSql(new LESLIE_SQLITE_NEW.cParameter()
+                                    sErr = lsql_Editor.ExecSql(new VELLATRA_SQLITE_NEW.cParameter()
                                     {
                                         cParaName = lsColsMain,
                                         cParaValue = lsValuesMain,
@@ -612,7 +612,7 @@ namespace LNEditorManager
 
                                     // Copies the unpacked files over the existing editor folder.
                                     // The folder is created first if it is missing.
-                                    LESLIE_FILE.CopyDir(PathRoot, this.sPathRoot + "\\Editor\\" + sFolder);
+                                    VELLATRA_FILE.CopyDir(PathRoot, this.sPathRoot + "\\Editor\\" + sFolder);
 
                                     // 刷新列表
                                     this.tBtn_Refresh_Click(sender, e);

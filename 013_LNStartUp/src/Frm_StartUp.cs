@@ -43,9 +43,9 @@ namespace LNStartUp
 
 
 
-        private LESLIE_SQLITE_NEW lsql_Config;
+        private VELLATRA_SQLITE_NEW lsql_Config;
         private LESLIE_MaskLayer lm;
-        private LESLIE_ListBoxCellCmd llbcc;
+        private VELLATRA_ListBoxCellCmd llbcc;
         /// <summary>
         /// This version is written into newly created configuration databases.
         /// </summary>
@@ -151,7 +151,7 @@ namespace LNStartUp
         private void Frm_StartUp_Load(object sender, EventArgs e)
         {
             // 初始化
-            lsql_Config = new LESLIE_SQLITE_NEW("data source=" + L_Config
+            lsql_Config = new VELLATRA_SQLITE_NEW("data source=" + L_Config
                 + ";password=" + L_Func.DecodeBase64_2(Res_Leslie.s_sql_p.Substring(2)));
 
 
@@ -282,7 +282,7 @@ namespace LNStartUp
             pLoad();
 
             // 系统菜单
-            llbcc = new LESLIE_ListBoxCellCmd();
+            llbcc = new VELLATRA_ListBoxCellCmd();
             llbcc.L_Closed += Llbcc_L_Closed;
             llbcc.L_DeleteClicked += Llbcc_L_DeleteClicked;
             llbcc.L_EditClicked += Llbcc_L_EditClicked;
@@ -324,7 +324,7 @@ namespace LNStartUp
                         // 修改信息
                         var ls1 = new List<string> { "NAME", "PSW", "NOTE", "COLOR", "GUID" };
                         var ls2 = new List<object> { fn.L_sName, fn.L_sPsw, fn.L_sNote, fn.L_sColor, lesliE_ListBoxPlusNew1.L_ClickedGuid };
-                        LESLIE_SQLITE_NEW.cParameter cp = new LESLIE_SQLITE_NEW.cParameter()
+                        VELLATRA_SQLITE_NEW.cParameter cp = new VELLATRA_SQLITE_NEW.cParameter()
                         {
                             cSql = Res_Leslie.s_sql_update_user,
                             cParaName = ls1,
@@ -383,7 +383,7 @@ namespace LNStartUp
                         // 修改信息
                         var ls1 = new List<string> { "GUID" };
                         var ls2 = new List<object> { lesliE_ListBoxPlusNew1.L_ClickedGuid };
-                        LESLIE_SQLITE_NEW.cParameter cp = new LESLIE_SQLITE_NEW.cParameter()
+                        VELLATRA_SQLITE_NEW.cParameter cp = new VELLATRA_SQLITE_NEW.cParameter()
                         {
                             cSql = Res_Leslie.s_sql_delect_user,
                             cParaName = ls1,
@@ -451,7 +451,7 @@ namespace LNStartUp
                     fn.L_sNote,
                     fn.L_sColor,
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")};
-                LESLIE_SQLITE_NEW.cParameter cp = new LESLIE_SQLITE_NEW.cParameter()
+                VELLATRA_SQLITE_NEW.cParameter cp = new VELLATRA_SQLITE_NEW.cParameter()
                 {
                     cSql = Res_Leslie.s_sql_i_user,
                     cParaName = ls1,
@@ -479,7 +479,7 @@ namespace LNStartUp
 
         private void Frm_StartUp_MouseDown(object sender, MouseEventArgs e)
         {
-            LESLIE_FORM.Fix(false,this.Handle);
+            VELLATRA_FORM.Fix(false,this.Handle);
         }
 
         /// <summary>

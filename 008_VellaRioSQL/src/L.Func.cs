@@ -1,8 +1,11 @@
 using System;
 using System.Text;
 
-namespace ELVOTRO
+namespace VellaRio.SQL
 {
+    /// <summary>
+    /// Shared by the notes program, LNStartUp and LNEditorManager (they all import VellaRio.SQL).
+    /// </summary>
     public static class L_Func
     {
         public static string EncodeBase64_2(string code)
@@ -22,7 +25,7 @@ namespace ELVOTRO
             return encode;
         }
 
-        public static string DecodeBase64_2(string code)
+        public static string DecodeBase64_2(this string code)
         {
             string decode = "";
             // Restores padding before decoding; any '<' in the input is treated as padding.
@@ -84,5 +87,16 @@ namespace ELVOTRO
             return dr == DBNull.Value ? "" : dr.ToString();
         }
 
+    }
+
+    /// <summary>
+    /// Bar colour of a tip (see L_Func.pGetBarColor).
+    /// </summary>
+    public enum LTipBarType
+    {
+        Good,
+        Error,
+        Warning,
+        Normal
     }
 }
