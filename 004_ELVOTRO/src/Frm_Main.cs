@@ -260,7 +260,6 @@ namespace ELVOTRO {
         #endregion
 
         #region 控件定义
-        private IContainer components = null;
         private OpenFileDialog openFileDialog1;
         private FolderBrowserDialog folderBrowserDialog1;
         private ContextMenuStrip cMenu_RichTbox;
