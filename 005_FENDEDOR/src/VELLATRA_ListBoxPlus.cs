@@ -941,6 +941,10 @@ namespace FENDEDOR
         上移 = 16,
         下移 = 256,
         删除 = 4096,
-        确认 = 16777216
+        确认 = 16777216,
+        /// <summary>
+        /// 刷新 + 增加 + 删除
+        /// </summary>
+        Refresh_Add_Delete = 刷新 | 增加 | 删除
     }
 }

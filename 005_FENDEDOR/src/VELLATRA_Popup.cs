@@ -56,6 +56,25 @@ public class VELLATRA_Popup : ToolStripDropDown
     [DllImport("user32.dll")]
     private static extern bool AnimateWindow(IntPtr hwnd, int time, AnimateWindowFlags flags);
 
+    /// <summary>
+    /// Mono/Linux has no user32 AnimateWindow: the first call that fails turns the animation off
+    /// and the popup then opens and closes without it.
+    /// </summary>
+    private static bool _noAnimate;
+
+    private void pAnimate(int time, AnimateWindowFlags flags)
+    {
+        if (_noAnimate) return;
+        try
+        {
+            AnimateWindow(Handle, time, flags);
+        }
+        catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+        {
+            _noAnimate = true;
+        }
+    }
+
     public static Point LocationOnClient(Control c)
     {
         Point p = new Point(0, 0);
@@ -140,14 +159,23 @@ public class VELLATRA_Popup : ToolStripDropDown
         base.OnVisibleChanged(e);
         if (Visible)
         {
-            AnimateWindow(Handle, L_AnimateInTime, L_AnimateIn);
+            pAnimate(L_AnimateInTime, L_AnimateIn);
         }
         else
         {
             // AW_HIDE is always added, so a hide animation still hides the window even when
             // L_AnimateOut leaves it out.
-            AnimateWindow(Handle, L_AnimateOutTime, L_AnimateOut | AnimateWindowFlags.AW_HIDE);
+            pAnimate(L_AnimateOutTime, L_AnimateOut | AnimateWindowFlags.AW_HIDE);
         }
+    }
+
+    protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+    {
+        base.OnClosed(e);
+        // Each popup is made for one showing. Once the Closed handlers have run it is disposed,
+        // so Mono does not finalize its double buffer after the display is gone at exit (which
+        // throws in XplatUIX11 and ends the program with an error).
+        BeginInvoke(new Action(Dispose));
     }
 
     protected override void OnOpened(EventArgs e)

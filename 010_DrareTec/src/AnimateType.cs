@@ -57,5 +57,9 @@ namespace DrareTec
         /// 淡入淡出。
         /// </summary>
         Fade = 12,
+        /// <summary>
+        /// 其他版本的写法，同 TopToBottom（由上往下）。
+        /// </summary>
+        VerticalPositive = TopToBottom,
     }
 }

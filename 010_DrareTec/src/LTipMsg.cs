@@ -25,5 +25,22 @@ namespace DrareTec
         /// 無提示的。
         /// </summary>
         None = 4,
+        // 其他版本的写法，含义同上面的值
+        ERROR = Error,
+        Warn = Warning,
+        Warm = Warning,
+        Msg_Exclamation = Warning,
+        Alert = Warning,
+        Success = Good,
+        Successful = Good,
+        Correct = Good,
+        Sure = Good,
+        Msg = Normal,
+        Info = Normal,
+        Information = Normal,
+        /// <summary>
+        /// #459 蓝色，同 Normal。
+        /// </summary>
+        Color_459 = Normal,
     }
 }

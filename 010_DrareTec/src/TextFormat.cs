@@ -17,6 +17,10 @@ namespace DrareTec
         /// 往最右方或最下方呈現。
         /// </summary>
         RightOrBottom = 2,
+        /// <summary>
+        /// 不指定，同 LeftOrTop。
+        /// </summary>
+        None = LeftOrTop,
     }
     /// <summary>
     /// 水平放置格式。

@@ -1,0 +1,42 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DrareTec;
+using Xunit;
+
+namespace Suite.Tests
+{
+    public class DrareTecTests
+    {
+        [Fact]
+        public void Tips_ShowOnAForm_AnimateOnTheirThreadAndClose()
+        {
+            using (var f = new Form())
+            {
+                var tb = new TextBox();
+                f.Controls.Add(tb);
+                f.Show();
+                LTipSimple.Show(tb, "密码错误！", LTipMsg.Information, LTipLook.StopWatch);
+                LTipSimple.Show(f, "ok", LTipMsg.Successful, LTipLook.Color);
+                LTip.Show("msg", new Font("微软雅黑", 14), 16, Color.Red, new Point(10, 10), Color.Black, Color.White, 170, 300, 10, 30, false,
+                    TextFormat.None, AnimateType.VerticalPositive, 200, false, new Point(10, -15), AnimateType.VerticalPositive, 200, false, new Point());
+
+                // the animation threads post every change to this thread: pump until the three tips have come and gone
+                var sw = Stopwatch.StartNew();
+                int most = 0, now;
+                do
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                    now = Application.OpenForms.OfType<VellatraWindow>().Count();
+                    most = Math.Max(most, now);
+                } while ((most < 3 || now > 0) && sw.ElapsedMilliseconds < 8000);
+                Assert.Equal(3, most);
+                Assert.Equal(0, now);
+            }
+        }
+    }
+}
