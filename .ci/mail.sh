@@ -98,10 +98,10 @@ EOF
 
 mkdir -p /var/spool/postfix/private
 dovecot -c $D/dovecot.conf stop 2>/dev/null && sleep 1 || true
-dovecot -c $D/dovecot.conf
+dovecot -c $D/dovecot.conf </dev/null >/dev/null 2>&1   # no inherited output: a pipe on .ci/run must close
 postfix check
 postfix status >/dev/null 2>&1 && postfix stop >/dev/null 2>&1 || true
-postfix start >/dev/null 2>&1
+postfix start </dev/null >/dev/null 2>&1
 for p in $MAIL_IMAP_PORT $MAIL_IMAPS_PORT $MAIL_SMTP_PORT; do
   for i in $(seq 50); do (exec 3<>/dev/tcp/localhost/$p) 2>/dev/null && break; sleep 0.2; done
   (exec 3<>/dev/tcp/localhost/$p) 2>/dev/null || { echo "mail: nothing listens on port $p"; exit 1; }
