@@ -820,8 +820,10 @@ namespace ELVOTRO
                 }
             }
 
-            Frm_ModeAdd fm = new Frm_ModeAdd();
-            fm.L_AllNames = lsNameAll;
+            Frm_ModeLevelAdd fm = new Frm_ModeLevelAdd();
+            fm.L_bIsNew = true;
+            fm.L_bIsMode = true;
+            fm.L_lsAllNames = lsNameAll;
 
             if (fm.ShowDialog() == DialogResult.OK)
             {
@@ -836,9 +838,9 @@ namespace ELVOTRO
                         {"AUTO", DateTime.Now.Ticks},
                         {"GUIDPARENT", sModeMineGuid},
                         {"GUIDMINE", sGuid},
-                        {"NAME", fm.L_Name},
-                        {"COLOR", fm.L_Color},
-                        {"NOTE", fm.L_Note},
+                        {"NAME", fm.L_sName},
+                        {"COLOR", fm.L_sColor},
+                        {"NOTE", fm.L_sNote},
                     });
                 string s = lsql_Main.ExecSql(cp);
                 if (string.IsNullOrEmpty(s))

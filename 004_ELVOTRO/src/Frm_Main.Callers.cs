@@ -29,19 +29,20 @@ namespace ELVOTRO
                     }
                 }
             }
-            Frm_ModeAdd tFrm = new Frm_ModeAdd();
-            tFrm.L_AllNames = tAllNames;
-            tFrm.L_Name = dicModeGuidName[sModeMineGuid];
-            tFrm.L_Note = treeView_Mode.SelectedNode.ToolTipText;
-            tFrm.L_Color = cc.ConvertToInvariantString(treeView_Mode.SelectedNode.ForeColor);
+            Frm_ModeLevelAdd tFrm = new Frm_ModeLevelAdd();
+            tFrm.L_bIsMode = true;
+            tFrm.L_lsAllNames = tAllNames;
+            tFrm.L_sName = dicModeGuidName[sModeMineGuid];
+            tFrm.L_sNote = treeView_Mode.SelectedNode.ToolTipText;
+            tFrm.L_sColor = cc.ConvertToInvariantString(treeView_Mode.SelectedNode.ForeColor);
             if (tFrm.ShowDialog() == DialogResult.OK)
             {
                 VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2 tPara = new VellaRio.SQL.VELLATRA_SQLITE_NEW.CPara2(
                     Res_Sql.s_sql_update_mode, new System.Collections.Generic.Dictionary<string, object>()
                     {
-                        { "NAME",tFrm.L_Name },
-                        { "COLOR",tFrm.L_Color },
-                        { "NOTE",tFrm.L_Note },
+                        { "NAME",tFrm.L_sName },
+                        { "COLOR",tFrm.L_sColor },
+                        { "NOTE",tFrm.L_sNote },
                         { "GUIDMINE",sModeMineGuid }
                     });
                 // ExecSql returns an empty string on success, otherwise the error text, which

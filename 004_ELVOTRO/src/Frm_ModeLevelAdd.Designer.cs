@@ -37,6 +37,8 @@ namespace ELVOTRO
             this.btn_Cancel = new System.Windows.Forms.Button();
             this.btn_OK = new System.Windows.Forms.Button();
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
+            this.label3 = new System.Windows.Forms.Label();
+            this.tBox_Note = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
             // label1
@@ -83,10 +85,26 @@ namespace ELVOTRO
             this.btn_Color.UseVisualStyleBackColor = true;
             this.btn_Color.Click += new System.EventHandler(this.btn_Color_Click);
             // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 83);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(44, 17);
+            this.label3.Text = "备注：";
+            // 
+            // tBox_Note
+            // 
+            this.tBox_Note.Location = new System.Drawing.Point(61, 80);
+            this.tBox_Note.Name = "tBox_Note";
+            this.tBox_Note.Size = new System.Drawing.Size(234, 23);
+            this.tBox_Note.TabIndex = 5;
+            // 
             // btn_Cancel
             // 
             this.btn_Cancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_Cancel.Location = new System.Drawing.Point(15, 85);
+            this.btn_Cancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.btn_Cancel.Location = new System.Drawing.Point(15, 118);
             this.btn_Cancel.Name = "btn_Cancel";
             this.btn_Cancel.Size = new System.Drawing.Size(90, 27);
             this.btn_Cancel.TabIndex = 5;
@@ -97,7 +115,8 @@ namespace ELVOTRO
             // btn_OK
             // 
             this.btn_OK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_OK.Location = new System.Drawing.Point(111, 85);
+            this.btn_OK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.btn_OK.Location = new System.Drawing.Point(111, 118);
             this.btn_OK.Name = "btn_OK";
             this.btn_OK.Size = new System.Drawing.Size(184, 27);
             this.btn_OK.TabIndex = 6;
@@ -110,10 +129,12 @@ namespace ELVOTRO
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(307, 123);
+            this.ClientSize = new System.Drawing.Size(307, 156);
             this.Controls.Add(this.btn_OK);
             this.Controls.Add(this.btn_Cancel);
             this.Controls.Add(this.btn_Color);
+            this.Controls.Add(this.tBox_Note);
+            this.Controls.Add(this.label3);
             this.Controls.Add(this.panel_Color);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.tBox_Name);
@@ -144,5 +165,7 @@ namespace ELVOTRO
         private System.Windows.Forms.Button btn_Cancel;
         private System.Windows.Forms.Button btn_OK;
         private System.Windows.Forms.ColorDialog colorDialog1;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox tBox_Note;
     }
 }

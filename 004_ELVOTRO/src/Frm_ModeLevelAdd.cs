@@ -40,12 +40,24 @@ namespace ELVOTRO
         /// [输入]查重名字
         /// </summary>
         public List<string> L_lsAllNames { get; set; }
+        /// <summary>
+        /// [输入输出]类别备注（仅类别）
+        /// </summary>
+        public string L_sNote { get; set; }
 
 
         private void Frm_ModeLevelAdd_Load(object sender, EventArgs e)
         {
             this.Text        = this.L_bIsNew ? "新增" :  "修改" ;
             this.tBox_Name.Text  = this.L_bIsNew ? ""   : this.L_sName;
+            this.tBox_Note.Text  = this.L_bIsNew ? ""   : this.L_sNote;
+            // Levels keep their colour in NOTE and have no note of their own: the note row is
+            // hidden and the form shrinks by its height (the buttons are anchored to the bottom).
+            if (!this.L_bIsMode)
+            {
+                this.label3.Visible = this.tBox_Note.Visible = false;
+                this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height - 33);
+            }
             // A new entry or an empty stored color starts as white; otherwise L_sColor must be a
             // string ColorConverter can parse.
             this.panel_Color.BackColor = this.L_bIsNew ? Color.White : string.IsNullOrEmpty(this.L_sColor) ? Color.White : (Color)cc.ConvertFromInvariantString(this.L_sColor);
@@ -95,6 +107,7 @@ namespace ELVOTRO
                 // The invariant string form is what the load step parses back with the same
                 // converter.
                 this.L_sColor = cc.ConvertToInvariantString(panel_Color.BackColor);
+                this.L_sNote = tBox_Note.Text;
                 // The outputs are written before DialogResult, because setting it closes a modal
                 // dialog.
                 this.DialogResult = DialogResult.OK;

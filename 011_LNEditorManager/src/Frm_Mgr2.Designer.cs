@@ -41,7 +41,7 @@ namespace LNEditorManager
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tbtn_Update = new System.Windows.Forms.ToolStripButton();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mgr_Editor1 = new LNEditorManager.Mgr_Editor();
+            this.mgr_Editor1 = new LNInterface.Mgr_Editor();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.toolStrip1.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -219,7 +219,7 @@ namespace LNEditorManager
         private System.Windows.Forms.ToolStripButton tBtn_Add;
         private System.Windows.Forms.ToolStripButton tBtn_Note;
         private System.Windows.Forms.Panel panel1;
-        private Mgr_Editor mgr_Editor1;
+        private LNInterface.Mgr_Editor mgr_Editor1;
         private System.Windows.Forms.ToolStripButton tBtn_Check;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton tbtn_Update;
