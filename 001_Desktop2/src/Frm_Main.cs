@@ -131,7 +131,7 @@ namespace Desktop2
             this.lbl_Title.Text = N;
             Size S = TextRenderer.MeasureText(this.lbl_Title.Text, this.Font);
             // With no notes file, the window is as wide as the title and twice its height.
-            this.Size = new Size(S.Width, S.Height * 2);
+            this.ClientSize = new Size(S.Width, S.Height * 2);
             this.lbl_Title.Size = S;
 
             if (File.Exists(sPathNotes + "\\" + S_NAME + ".txt"))
@@ -143,7 +143,7 @@ namespace Desktop2
                     this.lbl_Notes.Text = sr.ReadToEnd();
                     Size S1 = TextRenderer.MeasureText(this.lbl_Notes.Text, this.Font);
                     // For example, a 100x21 title and 240x63 notes give a 240x84 window.
-                    this.Size = new Size(Math.Max(S.Width,S1.Width), S.Height + S1.Height);
+                    this.ClientSize = new Size(Math.Max(S.Width,S1.Width), S.Height + S1.Height);
                 }
             }
             Rectangle rect = Screen.PrimaryScreen.WorkingArea;
@@ -330,7 +330,7 @@ namespace Desktop2
             this.lbl_Notes.Text = this.tBox_Notes.Text;
             Size S = TextRenderer.MeasureText(this.lbl_Notes.Text, this.Font);
             Size S1 = TextRenderer.MeasureText(this.lbl_Title.Text, this.Font);
-            this.Size = new Size(Math.Max(S.Width, S1.Width), this.lbl_Title.Height + S.Height);
+            this.ClientSize = new Size(Math.Max(S.Width, S1.Width), this.lbl_Title.Height + S.Height);
         }
 
         private void tBox_Notes_KeyDown(object sender, KeyEventArgs e)
@@ -678,7 +678,7 @@ namespace Desktop2
             this.Name = "Frm_Main";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_Main_FormClosing);
             this.Load += new System.EventHandler(this.Frm_Main_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Frm_Main_MouseDown);
