@@ -22,7 +22,7 @@ namespace FENDEDOR
         VELLATRA_ToolTip ltip;
         #region 变量
         /// <summary>
-        /// Every height request is replaced by this value. LListBox lays rows out with a literal
+        /// Every height request is replaced by this value. LListBoxPlus lays rows out with a literal
         /// 50, so the two must stay equal.
         /// </summary>
         int iHeight = 50;
@@ -36,7 +36,7 @@ namespace FENDEDOR
         #region 属性
         
         /// <summary>
-        /// LListBox stores the item's Guid string here and casts it back to string when matching
+        /// LListBoxPlus stores the item's Guid string here and casts it back to string when matching
         /// rows.
         /// </summary>
         [Category("FENDEDOR"), Description("自定义参数")]

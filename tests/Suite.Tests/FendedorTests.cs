@@ -92,11 +92,11 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void LListBox_AddsSelectsAndPinsItems()
+        public void LListBoxPlus_AddsSelectsAndPinsItems()
         {
             using (var f = new Form { ClientSize = new Size(260, 215) })
             {
-                var lb = new LListBox { Dock = DockStyle.Fill };
+                var lb = new LListBoxPlus { Dock = DockStyle.Fill };
                 f.Controls.Add(lb);
                 f.Show();
                 var clicked = new List<string>();
@@ -130,11 +130,11 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void LListBox_ScrollBarScrollsTheRows()
+        public void LListBoxPlus_ScrollBarScrollsTheRows()
         {
             using (var f = new Form { ClientSize = new Size(260, 215) })
             {
-                var lb = new LListBox { Dock = DockStyle.Fill };
+                var lb = new LListBoxPlus { Dock = DockStyle.Fill };
                 f.Controls.Add(lb);
                 f.Show();
                 lb.L_Items = Items(10);

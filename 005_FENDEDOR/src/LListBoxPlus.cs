@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace FENDEDOR
 {
     [DefaultEvent("L_Clicked")]
-    public partial class LListBox : UserControl
+    public partial class LListBoxPlus : UserControl
     {
         #region 事件
         public delegate void L_ClickedEventHandler(object sender, L_DoEventArgs e);
@@ -170,7 +170,7 @@ namespace FENDEDOR
         }
         #endregion
         #region 构造
-        public LListBox()
+        public LListBoxPlus()
         {
             InitializeComponent();
         }

@@ -1,6 +1,6 @@
 namespace FENDEDOR
 {
-    partial class LListBox
+    partial class LListBoxPlus
     {
         /// <summary> 
         /// 必需的设计器变量。
@@ -64,7 +64,7 @@ namespace FENDEDOR
             this.l_ScrollBar.L_ItemChanged += new FENDEDOR.LScrollBar.L_ItemChangedEventHandler(this.l_ScrollBar_L_ItemChanged);
             this.l_ScrollBar.L_Entered += new FENDEDOR.LScrollBar.L_EnteredEventHandler(this.l_ScrollBar_L_Entered);
             // 
-            // LListBox
+            // LListBoxPlus
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
@@ -72,7 +72,7 @@ namespace FENDEDOR
             this.Controls.Add(this.l_ScrollBar);
             this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.Name = "LListBox";
+            this.Name = "LListBoxPlus";
             this.Size = new System.Drawing.Size(260, 215);
             this.Load += new System.EventHandler(this.LListBoxPlus_Load);
             this.Resize += new System.EventHandler(this.LListBoxPlus_Resize);
