@@ -20,6 +20,12 @@ namespace FENDEDOR
 
         public delegate void L_EnteredEventHandler(object sender, L_DoEventArgs e);
         public event L_EnteredEventHandler L_Entered;
+
+        /// <summary>
+        /// 筛选框文本改变后（列表已按新文本筛选），参数为筛选文本
+        /// </summary>
+        public delegate void L_FilteredEventHandler(object sender, L_DoEventArgs e);
+        public event L_FilteredEventHandler L_Filtered;
         #endregion
 
         #region 变量
@@ -38,6 +44,17 @@ namespace FENDEDOR
         /// An unparsable string throws.
         /// </summary>
         ColorConverter cc = new ColorConverter();
+        /// <summary>
+        /// L_AllItems holds every item, _FilterItems those whose title or subtitle contains the
+        /// filter text, and _Items (the rows shown) one page of _FilterItems, or all of them while
+        /// the page bar is hidden.
+        /// </summary>
+        List<L_ListBoxItem> _AllItems = new List<L_ListBoxItem>();
+        List<L_ListBoxItem> _FilterItems = new List<L_ListBoxItem>();
+        int _PageSize = 50;
+        int _PageNowIndex = 1;
+        bool _PageCtlBarVisible = false;
+        bool _FilterVisible = false;
         #endregion
         #region 属性
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -78,11 +95,11 @@ namespace FENDEDOR
                     else
                     {
                         ((LListBoxCell)control).L_Checked = true;
-                        if (control.Bottom > Height)
+                        if (control.Bottom > panel_List.Height)
                         {
                             // This is the shift that brings the row's bottom edge to the bottom:
                             // Bottom 260 with Height 215 gives 45.
-                            i = control.Bottom - Height;
+                            i = control.Bottom - panel_List.Height;
                         }
                     }
                 }
@@ -166,6 +183,144 @@ namespace FENDEDOR
             set
             {
                 l_ScrollBar.L_ScrollInterval = value;
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<L_ListBoxItem> L_AllItems
+        {
+            get
+            {
+                return _AllItems;
+            }
+            // The filter is applied again and the first page shown.
+            set
+            {
+                _AllItems = value;
+                pLoadFilter(true);
+            }
+        }
+
+        /// <summary>
+        /// 选中项（按 L_ClickedGuid）；赋值则替换选中项并刷新其显示
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public L_ListBoxItem L_Selected
+        {
+            get
+            {
+                return _AllItems.FirstOrDefault(item => item.Guid == _ClickedGuid);
+            }
+            set
+            {
+                foreach (List<L_ListBoxItem> ls in new[] { _AllItems, _FilterItems, _Items })
+                {
+                    int i = ls.FindIndex(item => item.Guid == _ClickedGuid);
+                    if (i >= 0)
+                    {
+                        ls[i] = value;
+                    }
+                }
+                L_pChangeItem(value);
+            }
+        }
+
+        [Category("FENDEDOR"), Description("筛选文本")]
+        public string L_FilterString
+        {
+            get
+            {
+                return tBox_Filter.Text;
+            }
+            // Setting the same text filters again, so "" also refreshes the list.
+            set
+            {
+                if (tBox_Filter.Text == value)
+                {
+                    pLoadFilter(true);
+                }
+                else
+                {
+                    tBox_Filter.Text = value;
+                }
+            }
+        }
+
+        [Category("FENDEDOR"), Description("是否显示筛选框")]
+        public bool L_FilterVisible
+        {
+            get
+            {
+                return _FilterVisible;
+            }
+            set
+            {
+                _FilterVisible = value;
+                tBox_Filter.Visible = value;
+            }
+        }
+
+        [Category("FENDEDOR"), Description("筛选框背景色")]
+        public Color L_FilterBoxBackColor
+        {
+            get { return tBox_Filter.BackColor; }
+            set { tBox_Filter.BackColor = value; }
+        }
+
+        [Category("FENDEDOR"), Description("筛选框文字颜色")]
+        public Color L_FilterBoxFontColor
+        {
+            get { return tBox_Filter.ForeColor; }
+            set { tBox_Filter.ForeColor = value; }
+        }
+
+        [Category("FENDEDOR"), Description("筛选框边框")]
+        public BorderStyle L_FilterBoxBorder
+        {
+            get { return tBox_Filter.BorderStyle; }
+            set { tBox_Filter.BorderStyle = value; }
+        }
+
+        [Category("FENDEDOR"), Description("是否分页（显示分页栏）")]
+        public bool L_PageCtlBarVisible
+        {
+            get
+            {
+                return _PageCtlBarVisible;
+            }
+            set
+            {
+                _PageCtlBarVisible = value;
+                tStrip_Page.Visible = value;
+                pLoadFilter(true);
+            }
+        }
+
+        [Category("FENDEDOR"), Description("每页项数")]
+        public int L_PageSize
+        {
+            get
+            {
+                return _PageSize;
+            }
+            set
+            {
+                _PageSize = value;
+                pLoadFilter(true);
+            }
+        }
+
+        [Category("FENDEDOR"), Description("当前页（从1开始）")]
+        public int L_PageNowIndex
+        {
+            get
+            {
+                return _PageNowIndex;
+            }
+            set
+            {
+                _PageNowIndex = value;
+                pLoadPage();
             }
         }
         #endregion
@@ -257,6 +412,31 @@ namespace FENDEDOR
             l_ScrollBar.L_PageSize = panel_List.Height;
             l_ScrollBar.L_ShowPosition = 0;
         }
+        /// <summary>
+        /// 按筛选框文本筛选 L_AllItems（不区分大小写），再显示首页或当前页
+        /// </summary>
+        void pLoadFilter(bool bResetPage)
+        {
+            string s = tBox_Filter.Text.ToUpper();
+            _FilterItems = _AllItems.Where(item => (item.Title ?? "").ToUpper().Contains(s) || (item.Sub ?? "").ToUpper().Contains(s)).ToList();
+            L_PageNowIndex = bResetPage ? 1 : Math.Min(_PageNowIndex, pPageCount());
+        }
+        /// <summary>
+        /// 总页数，至少为 1：23 项每页 10 项为 3 页
+        /// </summary>
+        int pPageCount()
+        {
+            return Math.Max(1, (_FilterItems.Count + _PageSize - 1) / _PageSize);
+        }
+        /// <summary>
+        /// 显示当前页的项
+        /// </summary>
+        void pLoadPage()
+        {
+            tTbox_NowPage.Text = _PageNowIndex.ToString();
+            tLbl_AllPages.Text = "/" + pPageCount();
+            L_Items = _PageCtlBarVisible ? _FilterItems.Skip((_PageNowIndex - 1) * _PageSize).Take(_PageSize).ToList() : _FilterItems.ToList();
+        }
         #endregion
         #region 事件
         void Llbc_MouseWheel(object sender, MouseEventArgs e)
@@ -320,7 +500,7 @@ namespace FENDEDOR
                 {
                     // A row cut off at the top moves all rows down by its negative Top, so a Top
                     // of -20 shifts everything down 20. A row cut off at the bottom moves them up
-                    // by Bottom - Height.
+                    // by Bottom - panel_List.Height.
                     if (panel_List.Controls[i].Top < 0)
                     {
                         int iDegree = Math.Abs(panel_List.Controls[i].Top);
@@ -330,9 +510,9 @@ namespace FENDEDOR
                         }
                         l_ScrollBar.L_ShowPosition = Math.Abs(panel_List.Controls[0].Top);
                     }
-                    else if (panel_List.Controls[i].Bottom > Height)
+                    else if (panel_List.Controls[i].Bottom > panel_List.Height)
                     {
-                        int iDegree = panel_List.Controls[i].Bottom - Height;
+                        int iDegree = panel_List.Controls[i].Bottom - panel_List.Height;
                         for (int j = 0; j < panel_List.Controls.Count; j++)
                         {
                             panel_List.Controls[j].Location = new Point(0, panel_List.Controls[j].Top - iDegree);
@@ -506,6 +686,14 @@ namespace FENDEDOR
                 }
             }
         }
+        /// <summary>
+        /// 移除选中项
+        /// </summary>
+        public void L_pRemoveSelected()
+        {
+            _AllItems.RemoveAll(item => item.Guid == _ClickedGuid);
+            pLoadFilter(false);
+        }
         #endregion
         #region 控件事件
         private void LListBoxPlus_Load(object sender, EventArgs e)
@@ -573,11 +761,11 @@ namespace FENDEDOR
                                 ((LListBoxCell)panel_List.Controls[i + 1]).L_Checked = true;
                                 _ClickedGuid = (string)((LListBoxCell)panel_List.Controls[i + 1]).L_Argument;
                                 //判断是否需要调整下面的空间
-                                if (panel_List.Controls[i + 1].Bottom > Height)
+                                if (panel_List.Controls[i + 1].Bottom > panel_List.Height)
                                 {
                                     // Uses the same shift rule as a click on a row cut off at the
                                     // bottom.
-                                    int iDegree = panel_List.Controls[i + 1].Bottom - Height;
+                                    int iDegree = panel_List.Controls[i + 1].Bottom - panel_List.Height;
                                     for (int j = 0; j < panel_List.Controls.Count; j++)
                                     {
                                         panel_List.Controls[j].Location = new Point(0, panel_List.Controls[j].Top - iDegree);
@@ -621,6 +809,43 @@ namespace FENDEDOR
                         }
                     }
                 }
+            }
+        }
+        private void tBox_Filter_TextChanged(object sender, EventArgs e)
+        {
+            pLoadFilter(true);
+            L_Filtered?.Invoke(this, new L_DoEventArgs(tBox_Filter.Text));
+        }
+        private void tBtn_ToStart_Click(object sender, EventArgs e)
+        {
+            L_PageNowIndex = 1;
+        }
+        private void tBtn_Pre_Click(object sender, EventArgs e)
+        {
+            if (_PageNowIndex > 1)
+            {
+                L_PageNowIndex = _PageNowIndex - 1;
+            }
+        }
+        private void tBtn_Next_Click(object sender, EventArgs e)
+        {
+            if (_PageNowIndex < pPageCount())
+            {
+                L_PageNowIndex = _PageNowIndex + 1;
+            }
+        }
+        private void tBtn_ToEnd_Click(object sender, EventArgs e)
+        {
+            L_PageNowIndex = pPageCount();
+        }
+        private void tTbox_NowPage_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Enter goes to the typed page, kept within 1 to the page count.
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                int.TryParse(tTbox_NowPage.Text, out int i);
+                L_PageNowIndex = Math.Min(Math.Max(i, 1), pPageCount());
+                e.Handled = true;
             }
         }
         private void l_ScrollBar_L_Entered(object sender, L_ScrollEventArgs e)
