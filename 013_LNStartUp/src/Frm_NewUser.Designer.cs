@@ -41,37 +41,42 @@ namespace LNStartUp
             // 
             // label1
             // 
+            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 15);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(90, 23);
+            this.label1.Size = new System.Drawing.Size(90, 21);
             this.label1.Text = "名称：";
             // 
             // label2
             // 
+            this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(12, 50);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(90, 23);
+            this.label2.Size = new System.Drawing.Size(90, 21);
             this.label2.Text = "说明：";
             // 
             // label3
             // 
+            this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(12, 85);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(90, 23);
+            this.label3.Size = new System.Drawing.Size(90, 21);
             this.label3.Text = "颜色：";
             // 
             // label4
             // 
+            this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(12, 120);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(90, 23);
+            this.label4.Size = new System.Drawing.Size(90, 21);
             this.label4.Text = "密码：";
             // 
             // label5
             // 
+            this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(12, 155);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(90, 23);
+            this.label5.Size = new System.Drawing.Size(90, 21);
             this.label5.Text = "确认密码：";
             // 
             // tBox_Name
@@ -120,13 +125,13 @@ namespace LNStartUp
             this.lbl_Msg.ForeColor = System.Drawing.Color.Red;
             this.lbl_Msg.Location = new System.Drawing.Point(12, 192);
             this.lbl_Msg.Name = "lbl_Msg";
-            this.lbl_Msg.Size = new System.Drawing.Size(172, 28);
+            this.lbl_Msg.Size = new System.Drawing.Size(172, 30);
             // 
             // btn_OK
             // 
             this.btn_OK.Location = new System.Drawing.Point(190, 188);
             this.btn_OK.Name = "btn_OK";
-            this.btn_OK.Size = new System.Drawing.Size(77, 30);
+            this.btn_OK.Size = new System.Drawing.Size(77, 34);
             this.btn_OK.TabIndex = 5;
             this.btn_OK.Text = "确定";
             this.btn_OK.UseVisualStyleBackColor = true;
@@ -137,7 +142,7 @@ namespace LNStartUp
             this.btn_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btn_Cancel.Location = new System.Drawing.Point(273, 188);
             this.btn_Cancel.Name = "btn_Cancel";
-            this.btn_Cancel.Size = new System.Drawing.Size(77, 30);
+            this.btn_Cancel.Size = new System.Drawing.Size(77, 34);
             this.btn_Cancel.TabIndex = 6;
             this.btn_Cancel.Text = "取消";
             this.btn_Cancel.UseVisualStyleBackColor = true;
@@ -148,7 +153,7 @@ namespace LNStartUp
             this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btn_Cancel;
-            this.ClientSize = new System.Drawing.Size(362, 230);
+            this.ClientSize = new System.Drawing.Size(362, 234);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);

@@ -36,7 +36,7 @@ namespace LNStartUp
             this.lbl_Name.AutoEllipsis = true;
             this.lbl_Name.Location = new System.Drawing.Point(12, 12);
             this.lbl_Name.Name = "lbl_Name";
-            this.lbl_Name.Size = new System.Drawing.Size(296, 23);
+            this.lbl_Name.Size = new System.Drawing.Size(296, 28);
             this.lbl_Name.TabIndex = 0;
             this.lbl_Name.Text = "笔记簿：";
             // 
@@ -53,14 +53,14 @@ namespace LNStartUp
             this.lbl_Msg.ForeColor = System.Drawing.Color.Red;
             this.lbl_Msg.Location = new System.Drawing.Point(12, 76);
             this.lbl_Msg.Name = "lbl_Msg";
-            this.lbl_Msg.Size = new System.Drawing.Size(130, 28);
+            this.lbl_Msg.Size = new System.Drawing.Size(130, 30);
             this.lbl_Msg.TabIndex = 4;
             // 
             // btn_OK
             // 
             this.btn_OK.Location = new System.Drawing.Point(148, 76);
             this.btn_OK.Name = "btn_OK";
-            this.btn_OK.Size = new System.Drawing.Size(77, 30);
+            this.btn_OK.Size = new System.Drawing.Size(77, 34);
             this.btn_OK.TabIndex = 2;
             this.btn_OK.Text = "确定";
             this.btn_OK.UseVisualStyleBackColor = true;
@@ -71,7 +71,7 @@ namespace LNStartUp
             this.btn_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btn_Cancel.Location = new System.Drawing.Point(231, 76);
             this.btn_Cancel.Name = "btn_Cancel";
-            this.btn_Cancel.Size = new System.Drawing.Size(77, 30);
+            this.btn_Cancel.Size = new System.Drawing.Size(77, 34);
             this.btn_Cancel.TabIndex = 3;
             this.btn_Cancel.Text = "取消";
             this.btn_Cancel.UseVisualStyleBackColor = true;
@@ -82,7 +82,7 @@ namespace LNStartUp
             this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btn_Cancel;
-            this.ClientSize = new System.Drawing.Size(320, 118);
+            this.ClientSize = new System.Drawing.Size(320, 122);
             this.Controls.Add(this.lbl_Name);
             this.Controls.Add(this.tBox_Psw);
             this.Controls.Add(this.lbl_Msg);
