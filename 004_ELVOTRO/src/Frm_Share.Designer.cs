@@ -25,7 +25,6 @@ namespace ELVOTRO
             this.tBox_Psw2 = new System.Windows.Forms.TextBox();
             this.btn_Cancel = new System.Windows.Forms.Button();
             this.btn_OK = new System.Windows.Forms.Button();
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.SuspendLayout();
             // 
             // label1
@@ -92,10 +91,6 @@ namespace ELVOTRO
             this.btn_OK.Text = "确定";
             this.btn_OK.Click += new System.EventHandler(this.btn_OK_Click);
             // 
-            // saveFileDialog1
-            // 
-            this.saveFileDialog1.Filter = "VELLATRA NOTE 分享文件(*.share)|*.share";
-            // 
             // Frm_Share
             // 
             this.AcceptButton = this.btn_OK;
@@ -133,6 +128,5 @@ namespace ELVOTRO
         private System.Windows.Forms.TextBox tBox_Psw2;
         private System.Windows.Forms.Button btn_Cancel;
         private System.Windows.Forms.Button btn_OK;
-        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
     }
 }

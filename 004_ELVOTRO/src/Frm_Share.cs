@@ -77,14 +77,18 @@ namespace ELVOTRO
                 return;
             }
             if (tBox_Psw.Text != tBox_Psw2.Text) { LTipSimple.Show(tBox_Psw2, "两次输入的密码不一致！", LTipMsg.Error); tBox_Psw2.Focus(); return; }
-            saveFileDialog1.FileName = "分享_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".share";
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
+            string sSharePath;
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = "VELLATRA NOTE 分享文件(*.share)|*.share", FileName = "分享_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".share" })
+            {
+                if (sfd.ShowDialog() != DialogResult.OK) return;
+                sSharePath = sfd.FileName;
+            }
             Cursor = Cursors.WaitCursor;
-            string err = pMakeShare(tBox_Name.Text, tBox_Psw.Text, saveFileDialog1.FileName);
+            string err = pMakeShare(tBox_Name.Text, tBox_Psw.Text, sSharePath);
             Cursor = Cursors.Default;
             if (!string.IsNullOrEmpty(err)) { MessageBox.Show("生成分享文件时出错：\r\n" + err, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
             PswNew = tBox_Psw.Text;
-            MessageBox.Show("分享文件已生成：\r\n" + saveFileDialog1.FileName, "分享", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("分享文件已生成：\r\n" + sSharePath, "分享", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.DialogResult = DialogResult.OK;
         }
 
@@ -96,7 +100,10 @@ namespace ELVOTRO
             string sWork = sPathRoot + "\\TEMP\\SHARE\\" + Guid.NewGuid().ToString("N");
             try
             {
-                VELLATRA_SQLITE_NEW lsql = new VELLATRA_SQLITE_NEW("data source=" + sPathDB + ";password=" + sPswOld + ";");
+                // 在临时库的副本上整理，临时库本身不动（失败后可重试）
+                Directory.CreateDirectory(sWork + "\\share");
+                File.Copy(sPathDB, sWork + "\\share.db");
+                VELLATRA_SQLITE_NEW lsql = new VELLATRA_SQLITE_NEW("data source=" + sWork + "\\share.db;password=" + sPswOld + ";");
                 // 类别 GUID 在导入方的笔记簿里没有意义，改存类别名称（与删除类别时的做法相同）
                 foreach (KeyValuePair<string, string> kv in L_dicModeGuidName)
                 {
@@ -105,7 +112,6 @@ namespace ELVOTRO
                 }
                 DataTable dtAttach = lsql.GetDataTable(Res_Sql.s_sql_select_lattach, out string err);
                 if (!string.IsNullOrEmpty(err)) return err;
-                Directory.CreateDirectory(sWork + "\\share");
                 foreach (DataRow dr in dtAttach.Rows)
                 {
                     string sFile = sPathRoot + "\\ATTACH\\" + sAttachFolderName + "\\" + dr["GUID"].DBToString();
@@ -117,7 +123,6 @@ namespace ELVOTRO
                 if (!string.IsNullOrEmpty(err)) return err;
                 err = lsql.SetPassword(sPsw + "<PSW_SUFFIX>");
                 if (!string.IsNullOrEmpty(err)) return err;
-                File.Copy(sPathDB, sWork + "\\share.db");
                 VELLATRA_INI.Write("MAIN", "NAME", sShareName, sWork + "\\share.ini");
                 VELLATRA_INI.Write("MAIN", "PSW", VELLATRA_PSW.EncryptMD5(sPsw), sWork + "\\share.ini");
                 return VELLATRA_ZIP.Zip(new Dictionary<string, bool>() { { sWork + "\\share.ini", false }, { sWork + "\\share.db", false }, { sWork + "\\share", true } }, sSharePath, "<SHARE_ZIP_PASSWORD>");
