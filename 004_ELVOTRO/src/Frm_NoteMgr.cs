@@ -90,13 +90,15 @@ namespace ELVOTRO
         {
             List<string> ls = pGetChecked();
             if (ls.Count == 0) return;
+            string err = "";
             foreach (string sGuid in ls)
             {
-                string err = lsql.ExecSql(new VELLATRA_SQLITE_NEW.CPara2(sSql, new Dictionary<string, object>() { { sColumn, oValue }, { "GUID", sGuid } }));
-                if (!string.IsNullOrEmpty(err)) { MessageBox.Show("修改笔记时出错！\r\n" + err, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error); break; }
+                err = lsql.ExecSql(new VELLATRA_SQLITE_NEW.CPara2(sSql, new Dictionary<string, object>() { { sColumn, oValue }, { "GUID", sGuid } }));
+                if (!string.IsNullOrEmpty(err)) break;
             }
             pLoad();
-            LTipSimple.Show(lv_Notes, "修改完成！", LTipMsg.Good);
+            if (string.IsNullOrEmpty(err)) LTipSimple.Show(lv_Notes, "修改完成！", LTipMsg.Good);
+            else MessageBox.Show("修改笔记时出错！\r\n" + err, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void btn_Mode_Click(object sender, EventArgs e)
