@@ -134,6 +134,8 @@ namespace ELVOTRO
             // 
             // Frm_Diff
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(984, 601);
             this.Controls.Add(this.splitContainer1);

@@ -149,6 +149,8 @@ namespace ELVOTRO
             // 
             // Frm_NoteMgr
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(700, 464);
             this.Font = new System.Drawing.Font("微软雅黑", 9F);

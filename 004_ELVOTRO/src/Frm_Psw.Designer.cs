@@ -87,6 +87,8 @@ namespace ELVOTRO
             // Frm_Psw
             // 
             this.AcceptButton = this.btn_OK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(307, 144);
             this.Controls.Add(this.btn_OK);

@@ -83,6 +83,8 @@ namespace ELVOTRO
             // 
             // Frm_SelectMulti
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(400, 394);
             this.Controls.Add(this.btn_OK);

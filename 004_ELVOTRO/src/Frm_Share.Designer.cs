@@ -94,6 +94,8 @@ namespace ELVOTRO
             // Frm_Share
             // 
             this.AcceptButton = this.btn_OK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(307, 154);
             this.Font = new System.Drawing.Font("微软雅黑", 9F);
