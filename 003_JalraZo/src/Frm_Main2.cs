@@ -363,6 +363,7 @@ namespace JalraZo {
         }
 
         private void Frm_Main_Load(object sender, EventArgs e) {
+            if (llbp != null) return;            //Mono 每次重建窗口句柄（改 ShowInTaskbar）都再触发 Load：只加载一次
             //禁止重复运行
             string sModuleName = Process.GetCurrentProcess().MainModule.ModuleName;
             string sName = Path.GetFileNameWithoutExtension(sModuleName);
@@ -530,8 +531,12 @@ namespace JalraZo {
 
         private void Frm_Main_SizeChanged(object sender, EventArgs e) {
             if (WindowState == FormWindowState.Minimized) {
-                Hide();
-                ShowInTaskbar = false;
+                // Mono：首次显示时的居中也触发此事件，这时重建句柄会卡住，所以等显示完再隐藏；
+                // 先改 ShowInTaskbar（重建句柄）再隐藏，否则重建的窗口会重新显示
+                BeginInvoke(new Action(() => {
+                    ShowInTaskbar = false;
+                    Hide();
+                }));
             }
         }
 
