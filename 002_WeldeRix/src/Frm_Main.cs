@@ -69,7 +69,7 @@ namespace WeldeRix
             {
                 if (MessageBox.Show("更新成功！\r\n是否启动程序？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    Process.Start(szArgs[1]);
+                    Process.Start(szArgs[1].Replace('\\', Path.DirectorySeparatorChar));   //Mono：路径中的 \ 会让程序找不到自己的目录
                 }
 
             }

@@ -502,6 +502,7 @@ namespace JalraZo {
                 Hide();
             } else {
                 pSendAll(1042);
+                notifyIcon1.Visible = false;     //Mono：否则退出后由终结器移除托盘图标，那时 X 连接已断开，进程报错退出
             }
         }
 

@@ -90,6 +90,8 @@ namespace VellaRio
         /// </summary>
         public static void StartWithArguN_2(string sPath, string[] sArgus, string s3, int i4)
         {
+            // 调用方用 \ 拼路径；Mono 按原样把它交给新进程，新进程就找不到自己的目录和 DLL
+            if (!IsWindows) sPath = sPath.Replace('\\', '/');
             Process.Start(sPath, string.Join(" ", sArgus.Select(a => "\"" + a.Replace("\"", "\\\"") + "\"")));
         }
     }
