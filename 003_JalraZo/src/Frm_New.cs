@@ -31,7 +31,7 @@ namespace JalraZo
             ClientSize = new Size(324, 92);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             AcceptButton = btn_OK;
             CancelButton = btn_Cancel;
             Controls.AddRange(new Control[] { lbl_Title, tBox_Title, btn_OK, btn_Cancel });

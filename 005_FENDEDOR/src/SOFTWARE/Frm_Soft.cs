@@ -15,7 +15,7 @@ namespace FENDEDOR.SOFTWARE
         {
             PictureBox pBox_Logo = new PictureBox() { Image = logo, SizeMode = PictureBoxSizeMode.Zoom, Location = new Point(12, 12), Size = new Size(64, 64) };
             Label lbl_Head = new Label() { Text = sHead, Location = new Point(88, 12), Size = new Size(380, 64) };
-            tBox_Body = new TextBox() { Text = sBody, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Location = new Point(12, 84), Size = new Size(456, 200) };
+            tBox_Body = new TextBox() { Text = sBody, Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Vertical, Location = new Point(12, 84), Size = new Size(456, 200) };
             pnl_Buttons = new FlowLayoutPanel() { FlowDirection = FlowDirection.RightToLeft, Location = new Point(12, 292), Size = new Size(456, 34) };
 
             Font = new Font("微软雅黑", 9F);
