@@ -1,7 +1,5 @@
 namespace ELVOTRO {
-    using JR.Utils.GUI.Forms;
     using DrareTec;
-    using ELVOTRO.M;
     using FENDEDOR;
     using LNStartUp;
     using System.Windows.Forms;

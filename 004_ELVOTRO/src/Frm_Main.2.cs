@@ -1,14 +1,11 @@
 using DrareTec;
 using VellaRio.FILE;
-using VellaRio.MULITWIN.WORK;
 using VellaRio.NET;
 using VellaRio.SQL;
 using VellaRio.TEXT;
 using VellaRio.ZIP;
 using FENDEDOR;
 using FENDEDOR.SOFTWARE;
-using FENDEDOR.GDI;
-using FENDEDOR.FILE;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using DrareTec;
 using VellaRio.SQL;
-using VellaRio.SOFTWARE;
 using FENDEDOR;
 using LNStartUp;
 using VellaRio.INI;

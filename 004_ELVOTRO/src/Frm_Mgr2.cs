@@ -1,4 +1,3 @@
-using JR.Utils.GUI.Forms;
 using FENDEDOR;
 using System;
 using System.Data;

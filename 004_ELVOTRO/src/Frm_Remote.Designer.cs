@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DrareTec;
 using FENDEDOR;
-using VellaRio.Extension;
 using VellaRio.SQL;
 using VellaRio.FILE;
 
