@@ -185,7 +185,8 @@ namespace ELVOTRO
         }
 
         /// <summary>
-        /// 样式（在启动画面的后台线程上运行，只写字段）：缩进值 InOutDent（“缩进|反缩进”）、类别与级别颜色位置
+        /// 样式：缩进值 InOutDent（“缩进|反缩进”）、类别与级别颜色位置、自动保存间隔、列表每页项数。
+        /// 在启动画面的后台线程上运行，列表的每页项数交给界面线程设置
         /// </summary>
         private void pLoadStyle()
         {
@@ -204,8 +205,16 @@ namespace ELVOTRO
                         break;
                     case "ModeLocation": int.TryParse(sValue, out iModeLocation); break;
                     case "LevelLocation": int.TryParse(sValue, out iLevelLocation); break;
+                    case "AutoSaveInterval": int.TryParse(sValue, out iAutoSaveInterval); break;
+                    case "PageSizeTitle": if (int.TryParse(sValue, out int iT) && iT > 0) iPageSize_Title = iT; break;
+                    case "PageSizeAttach": if (int.TryParse(sValue, out int iA) && iA > 0) iPageSize_Attach = iA; break;
                 }
             }
+            Invoke(new Action(() =>
+            {
+                llBox_Title.L_PageSize = iPageSize_Title;
+                llBox_Attach.L_PageSize = iPageSize_Attach;
+            }));
         }
 
         /// <summary>
@@ -228,7 +237,7 @@ namespace ELVOTRO
 
         #region 界面
         /// <summary>
-        /// 笔记列表：选中类别（及其子类别）下的笔记，置顶的在前；类别颜色作标题色、级别颜色作左侧色（按颜色位置设置）
+        /// 笔记列表：选中类别（及其子类别）下的笔记，标出置顶的；类别颜色作标题色、级别颜色作左侧色（按颜色位置设置）
         /// </summary>
         private void pShowTitle()
         {
@@ -241,8 +250,7 @@ namespace ELVOTRO
                 fAdd = tn => { lsGuids.Add(tn.Name); foreach (TreeNode c in tn.Nodes) fAdd(c); };
                 fAdd(tnSelect);
             }
-            List<L_ListBoxItem> lsTop = new List<L_ListBoxItem>();
-            List<L_ListBoxItem> lsOther = new List<L_ListBoxItem>();
+            List<L_ListBoxItem> lsItems = new List<L_ListBoxItem>();
             foreach (DataRow dr in dtMain.Rows)
             {
                 string sGuid = dr["GUID"].DBToString();
@@ -250,20 +258,18 @@ namespace ELVOTRO
                 string sLevel = dr["LEVEL"].DBToString();
                 if (lsGuids != null && !lsGuids.Contains(sMode))
                     continue;
-                bool bTop = lsTopMost.Contains(sGuid);
                 string sTip = "  标题：" + dr["TITLE"].DBToString()
                     + "\r\n  类别：" + (dicModeGuidName.ContainsKey(sMode) ? dicModeGuidName[sMode] : sMode)
                     + "\r\n  级别：" + sLevel
                     + "\r\n  标签：" + dr["LABEL"].DBToString()
                     + "\r\n  修改：" + dr["EDIT"].DBToString()
                     + (dr["TYPE"].DBToString() == "1" ? "\r\n  已加密" : "");
-                (bTop ? lsTop : lsOther).Add(new L_ListBoxItem(sGuid, dr["TITLE"].DBToString(), dr["EDIT"].DBToString(),
+                lsItems.Add(new L_ListBoxItem(sGuid, dr["TITLE"].DBToString(), dr["EDIT"].DBToString(),
                     iLevelLocation != 0 && dicLevel.ContainsKey(sLevel) ? dicLevel[sLevel] : "",
                     iModeLocation != 0 && dicMode.ContainsKey(sMode) ? dicMode[sMode] : "",
-                    sTip, bTop));
+                    sTip, lsTopMost.Contains(sGuid)));
             }
-            lsTop.AddRange(lsOther);
-            llBox_Title.L_AllItems = lsTop;
+            llBox_Title.L_AllItems = lsItems;
         }
 
         /// <summary>
