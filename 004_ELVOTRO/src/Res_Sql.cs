@@ -60,6 +60,10 @@ namespace ELVOTRO {
         internal static string s_sql_delete_level => ResourceManager.GetString("s_sql_delete_level", resourceCulture);
         internal static string s_sql_get_email_msg => ResourceManager.GetString("s_sql_get_email_msg", resourceCulture);
         internal static string s_sql_delete_email => ResourceManager.GetString("s_sql_delete_email", resourceCulture);
+        internal static string s_sql_insert_email => ResourceManager.GetString("s_sql_insert_email", resourceCulture);
+        internal static string s_sql_update_main_mode_where_guid => ResourceManager.GetString("s_sql_update_main_mode_where_guid", resourceCulture);
+        internal static string s_sql_update_main_level_where_guid => ResourceManager.GetString("s_sql_update_main_level_where_guid", resourceCulture);
+        internal static string s_sql_vacuum => ResourceManager.GetString("s_sql_vacuum", resourceCulture);
         internal static string s_sql_select_template => ResourceManager.GetString("s_sql_select_template", resourceCulture);
         internal static string s_sql_select_style => ResourceManager.GetString("s_sql_select_style", resourceCulture);
         internal static string s_sql_update_style => ResourceManager.GetString("s_sql_update_style", resourceCulture);
