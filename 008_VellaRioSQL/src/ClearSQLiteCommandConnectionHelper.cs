@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace VellaRio.SQL
 {
@@ -14,8 +15,7 @@ namespace VellaRio.SQL
 
         /// <summary>
         /// Every SQLiteCommand created anywhere in the process lands here until it is disposed or
-        /// its connection is seen closed, so the list is shared by all connections and is not
-        /// locked.
+        /// its connection is seen closed, so the list is shared by all connections and threads.
         /// </summary>
         private static readonly List<SQLiteCommand> OpenCommands = new List<SQLiteCommand>();
 
@@ -37,6 +37,9 @@ namespace VellaRio.SQL
 
         #region Methods
 
+        // Connections raise this on their own threads (the UI thread and the workers at once),
+        // so one call runs at a time.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private static void SqLiteConnectionOnChanged(object sender, ConnectionEventArgs connectionEventArgs)
         {
             //当SQLite操作命令时添加命令实例到缓存中

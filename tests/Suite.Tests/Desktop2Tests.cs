@@ -239,22 +239,28 @@ namespace Suite.Tests
         public void StartWithoutArgument_ShowsTheArgumentError()
         {
             var p = Process.Start(new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            string ok = null, caption = null;
-            for (int i = 0; i < 100 && ok == null; i++)
+            try
             {
-                Thread.Sleep(100);
-                foreach (string w in Output("search --name .").Split('\n').Where(w => w != ""))
+                // shown windows only: hidden forms of earlier tests keep their X windows (an "OK" among them)
+                string ok = null, caption = null;
+                for (int i = 0; i < 100 && (ok == null || caption == null); i++)
                 {
-                    string name = Output("getwindowname " + w).Trim();
-                    if (name == "OK") ok = w;
-                    if (name == "Nova 桌面便笺2") caption = name;
+                    Thread.Sleep(100);
+                    ok = caption = null;
+                    foreach (string w in Output("search --onlyvisible --name .").Split('\n').Where(w => w != ""))
+                    {
+                        string name = Output("getwindowname " + w).Trim();
+                        if (name == "OK") ok = w;
+                        if (name == "Nova 桌面便笺2") caption = name;
+                    }
                 }
+                Assert.NotNull(caption);
+                Assert.NotNull(ok);
+                Xdotool("mousemove --window " + ok + " 5 5 click 1");
+                Assert.True(p.WaitForExit(10000));
+                Assert.Equal(0, p.ExitCode);
             }
-            Assert.NotNull(caption);
-            Assert.NotNull(ok);
-            Xdotool("mousemove --window " + ok + " 5 5 click 1");
-            Assert.True(p.WaitForExit(10000));
-            Assert.Equal(0, p.ExitCode);
+            finally { if (!p.HasExited) { p.Kill(); p.WaitForExit(); } }
         }
     }
 }

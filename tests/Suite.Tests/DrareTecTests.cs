@@ -11,9 +11,23 @@ namespace Suite.Tests
 {
     public class DrareTecTests
     {
+        /// <summary>Tips shown on this thread and still open; a tip's thread posts its Show, Close and steps here, so only this thread's pumping closes it.</summary>
+        static int OwnTips() => Application.OpenForms.OfType<VellatraWindow>().Count(w => !w.InvokeRequired);
+
+        /// <summary>Pumps until this thread's tips have closed and none has come for half a second (a tip is listed only once its posted Show has run).</summary>
+        internal static void DrainTips()
+        {
+            for (Stopwatch quiet = Stopwatch.StartNew(), all = Stopwatch.StartNew(); quiet.ElapsedMilliseconds < 500 && all.ElapsedMilliseconds < 10000; Thread.Sleep(10))
+            {
+                Application.DoEvents();
+                if (OwnTips() > 0) quiet.Restart();
+            }
+        }
+
         [Fact]
         public void Tips_ShowOnAForm_AnimateOnTheirThreadAndClose()
         {
+            DrainTips();   // of earlier tests on this thread
             using (var f = new Form())
             {
                 var tb = new TextBox();
@@ -31,7 +45,7 @@ namespace Suite.Tests
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
-                    now = Application.OpenForms.OfType<VellatraWindow>().Count();
+                    now = OwnTips();
                     most = Math.Max(most, now);
                 } while ((most < 3 || now > 0) && sw.ElapsedMilliseconds < 8000);
                 Assert.Equal(3, most);

@@ -24,13 +24,16 @@ namespace Suite.Tests
     {
         public sealed class TempProgram : IDisposable
         {
-            public readonly TempRoot Root = new TempRoot();
-            public readonly Assembly Exe;
-            public TempProgram()
+            // one copy for the whole run, the dialog tests' too: Mono's LoadFrom gives back the first copy loaded, whatever the path
+            static readonly TempRoot Shared = new TempRoot();
+            internal static readonly Assembly SharedExe = Load();
+            public readonly TempRoot Root = Shared;
+            public readonly Assembly Exe = SharedExe;
+            static Assembly Load()
             {
                 string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ElvotroTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "bin", "VELLATRA NOTE.exe");
-                File.Copy(exe, Root.P("VELLATRA NOTE.exe"));
-                Exe = Assembly.LoadFrom(Root.P("VELLATRA NOTE.exe"));
+                File.Copy(exe, Shared.P("VELLATRA NOTE.exe"));
+                return Assembly.LoadFrom(Shared.P("VELLATRA NOTE.exe"));
             }
             public void Dispose() { Root.Dispose(); }
         }
@@ -101,6 +104,8 @@ namespace Suite.Tests
             foreach (string f in Directory.GetFiles(root.Dir).Where(f => Path.GetFileName(f) != "VELLATRA NOTE.exe")) File.Delete(f);
             main = (Form)Activator.CreateInstance(program.Exe.GetType("ELVOTRO.Frm_Main"));
             main.Show();
+            // the fonts and the editors load on their own threads and post their lists back: wait for both
+            JalraZoTests.WaitFor(() => F<bool>("bTCBoxSecondUpdated") && F<ComboBox>("cbBox_Font").Items.Count > 0);
         }
 
         public void Dispose()
@@ -108,6 +113,7 @@ namespace Suite.Tests
             F<ToolStripMenuItem>("cMenu_N_Exit").PerformClick();
             main.Dispose();
             answers.Dispose();
+            DrareTecTests.DrainTips();
         }
 
         T F<T>(string name) => Field<T>(main, name);

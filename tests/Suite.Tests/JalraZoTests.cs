@@ -92,7 +92,7 @@ namespace Suite.Tests
                 {
                     int pid;
                     if (!int.TryParse(Path.GetFileName(d), out pid) || pid == Process.GetCurrentProcess().Id) continue;
-                    try { if (File.ReadAllText(d + "/cmdline").Contains(Root.Dir)) Process.GetProcessById(pid).Kill(); }
+                    try { if (File.ReadAllText(d + "/cmdline").Contains(Root.Dir)) using (var p = Process.GetProcessById(pid)) { p.Kill(); p.WaitForExit(5000); } }
                     catch (Exception) { }
                 }
                 F.Dispose();

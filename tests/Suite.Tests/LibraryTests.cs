@@ -41,6 +41,26 @@ namespace Suite.Tests
                 Assert.NotEqual("", err);
             }
         }
+
+        [Fact]
+        public void QueriesOnSeveralThreadsAtOnce_AllSucceed()
+        {
+            // as the notes program does: the UI thread and its workers query at the same time
+            using (var t = new TempRoot())
+            {
+                var sql = new VELLATRA_SQLITE_NEW("data source=" + t.P("a.db"));
+                Assert.Equal("", sql.ExecSql("CREATE TABLE T(ID INTEGER)"));
+                var errors = new System.Collections.Concurrent.ConcurrentBag<string>();
+                var threads = Enumerable.Range(0, 3).Select(i => new System.Threading.Thread(() =>
+                {
+                    try { for (int n = 0; n < 300; n++) { sql.GetDataTable("SELECT * FROM T", out string e); if (e != "") errors.Add(e); } }
+                    catch (Exception ex) { errors.Add(ex.Message); }
+                })).ToList();
+                threads.ForEach(th => th.Start());
+                threads.ForEach(th => th.Join());
+                Assert.Empty(errors);
+            }
+        }
     }
 
     public class ZipTests
