@@ -12,7 +12,7 @@ namespace Suite.Tests
     /// Rules of the category dialogs the tree jobs rest on (move, sort, add/edit, the category picker),
     /// driven through their own controls. The dialogs come from the notes program's copy that ElvotroTests loads.
     /// </summary>
-    public class ElvotroDialogATests : IDisposable
+    public class ElvotroDialogATests : IClassFixture<ElvotroTests.TempProgram>, IDisposable
     {
         const string Root = "RootNode0000Author0000IsExampleUser";
 

@@ -15,7 +15,7 @@ using static Suite.Tests.FendedorTests;
 namespace Suite.Tests
 {
     /// <summary>Rules of the notes program's dialogs Frm_PswCheck, Frm_Diff and Frm_Share (driven through their controls).</summary>
-    public class ElvotroDialogBTests : IDisposable
+    public class ElvotroDialogBTests : IClassFixture<ElvotroTests.TempProgram>, IDisposable
     {
         /// <summary>The refusals show tips that animate through this thread: let them close.</summary>
         public void Dispose() => DrareTecTests.DrainTips();

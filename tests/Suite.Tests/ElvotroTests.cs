@@ -24,7 +24,7 @@ namespace Suite.Tests
     {
         public sealed class TempProgram : IDisposable
         {
-            // one copy for the whole run, the dialog tests' too: Mono's LoadFrom gives back the first copy loaded, whatever the path
+            // one copy for the whole run, the dialog tests' too (Mono's LoadFrom gives back the first copy loaded, whatever the path)
             static readonly TempRoot Shared = new TempRoot();
             internal static readonly Assembly SharedExe = Load();
             public readonly TempRoot Root = Shared;
@@ -100,6 +100,7 @@ namespace Suite.Tests
         public ElvotroTests(TempProgram program)
         {
             root = program.Root;
+            Directory.CreateDirectory(root.Dir);   // another class's fixture may have removed it
             foreach (string d in Directory.GetDirectories(root.Dir)) Directory.Delete(d, true);
             foreach (string f in Directory.GetFiles(root.Dir).Where(f => Path.GetFileName(f) != "VELLATRA NOTE.exe")) File.Delete(f);
             main = (Form)Activator.CreateInstance(program.Exe.GetType("ELVOTRO.Frm_Main"));
