@@ -97,8 +97,8 @@ namespace LNEditorManager
                 var sBase = Path.GetFullPath(L_PathUnZip);
                 // The trailing separator stops a sibling folder that shares the prefix, such as
                 // "...\abcd" against "...\abc", from counting as inside.
-                if (!sBase.EndsWith("\\"))
-                    sBase += "\\";
+                if (!sBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                    sBase += Path.DirectorySeparatorChar;
                 var sFull = Path.GetFullPath(L_PathUnZip + "\\" + sName);
                 return sFull.StartsWith(sBase, StringComparison.OrdinalIgnoreCase);
             }
@@ -267,6 +267,9 @@ namespace LNEditorManager
 
         private void btn_Add_Click(object sender, EventArgs e)
         {
+            // 尚未成功读入编辑器安装包时不返回
+            if (string.IsNullOrEmpty(sPathEditor))
+                return;
             DialogResult = DialogResult.OK;
         }
 

@@ -75,8 +75,9 @@ namespace LNEditorManager
             // Convert.ToInt16 throws and the catch turns that into false.
             try
             {
-                List<string> lsOld = Old.Split('.').ToList();
-                List<string> lsNow = New.Split('.').ToList();
+                // IMsg 说明最低版本写作 ">1.1.6.0"，比较时去掉前面的 ">"
+                List<string> lsOld = Old.TrimStart('>').Split('.').ToList();
+                List<string> lsNow = New.TrimStart('>').Split('.').ToList();
 
                 // 补全数量
                 if (lsOld.Count != lsNow.Count) // 长度不等,补全长
@@ -275,7 +276,7 @@ namespace LNEditorManager
                 // 如果不符合版本之间要求
                 string sVERSION_LN_LOWEST = dicMain["LESLIE NOTE最低版本"];
                 // 获取主程序路径，并查询版本。目前写死了
-                string sPathApp = this.sPathRoot + "\\LESLIE NOTE.exe";
+                string sPathApp = this.sPathRoot + "\\VELLATRA NOTE.exe";
                 // Without the main program there is no version to compare against, so adding is
                 // refused.
                 if (File.Exists(sPathApp))
@@ -381,6 +382,7 @@ namespace LNEditorManager
                     if (!string.IsNullOrEmpty(sErr))
                     {
                         MessageBox.Show(sErr, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
 
                     // 移动文件夹
@@ -393,7 +395,7 @@ namespace LNEditorManager
                 }
                 else
                 {
-                    MessageBox.Show("未找到LESLIE NOTE.exe，不可添加编辑器！", "错误", 
+                    MessageBox.Show("未找到VELLATRA NOTE.exe，不可添加编辑器！", "错误", 
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -501,17 +503,17 @@ namespace LNEditorManager
         private void Frm_Mgr2_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close, including the close after a failed load.
-            if (MessageBox.Show("是否启动“LESLIE NOTE”？", "提示", MessageBoxButtons.YesNo,
+            if (MessageBox.Show("是否启动“VELLATRA NOTE”？", "提示", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                string sPathApp = this.sPathRoot + "\\LESLIE NOTE.exe";
+                string sPathApp = this.sPathRoot + "\\VELLATRA NOTE.exe";
                 if (File.Exists(sPathApp))
                 {
                     Process.Start(sPathApp);
                 }
                 else
                 {
-                    MessageBox.Show("未找到“LESLIE NOTE”！", "错误", 
+                    MessageBox.Show("未找到“VELLATRA NOTE”！", "错误", 
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -533,7 +535,7 @@ namespace LNEditorManager
                 string sFolder = L_Func.DBToString(this.dtMain.Rows[iPos]["FOLDER"]);
 
                 // 读取主程序版本
-                string PathApp = this.sPathRoot + "\\LESLIE NOTE.exe";
+                string PathApp = this.sPathRoot + "\\VELLATRA NOTE.exe";
                 string LNVersion = FileVersionInfo.GetVersionInfo(PathApp).ProductVersion;
 
                 // 加载文件
