@@ -489,7 +489,7 @@ namespace ELVOTRO
                 {
                     // The manager is started before this form closes; bCloseToTaskbar is cleared
                     // first so Close really exits and does not hide to the taskbar.
-                    Process.Start(eMgrPath);
+                    VellaRio.VELLATRA_SYS.StartWithArguN_2(eMgrPath, new string[0], null, 0);
                     bCloseToTaskbar = false;
                     Close();
                 }

@@ -509,7 +509,8 @@ namespace LNEditorManager
                 string sPathApp = this.sPathRoot + "\\VELLATRA NOTE.exe";
                 if (File.Exists(sPathApp))
                 {
-                    Process.Start(sPathApp);
+                    // Mono 要本机路径才能在程序目录里找到它的 DLL
+                    VellaRio.VELLATRA_SYS.StartWithArguN_2(sPathApp, new string[0], null, 0);
                 }
                 else
                 {
