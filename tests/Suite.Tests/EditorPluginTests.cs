@@ -19,29 +19,26 @@ namespace Suite.Tests
 {
     /// <summary>
     /// Editor plug-ins: the example package (bin/examples/LNEditorExample.editor) installed with LNEditorManager (011) and used
-    /// by the notes program (004). Both programs take their root from the folder their assembly is loaded from, so one copy of
-    /// each runs from a temporary root; the dialogs are answered by a Timer as a user would.
+    /// by the notes program (004). Both programs take their root from the folder their assembly is loaded from, so both run
+    /// from the notes program's temporary copy; the dialogs are answered by a Timer as a user would.
     /// </summary>
     public class EditorPluginTests : IClassFixture<EditorPluginTests.Programs>, IDisposable
     {
-        public sealed class Programs : IDisposable
+        /// <summary>The notes program's shared copy (ElvotroTests) and a copy of LNEditorManager.exe beside it.</summary>
+        public sealed class Programs
         {
             public static readonly string Repo = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(EditorPluginTests).Assembly.CodeBase).LocalPath), "..", "..", ".."));
-            readonly TempRoot temp = new TempRoot();
+            public readonly Assembly Notes = ElvotroTests.TempProgram.SharedExe, Manager;
             public readonly string Root;
-            public readonly Assembly Notes, Manager;
             public Programs()
             {
-                File.Copy(Path.Combine(Repo, "bin", "VELLATRA NOTE.exe"), temp.P("VELLATRA NOTE.exe"));
-                // Mono hands back a copy another test class already loaded: the programs' root is wherever that one lies
-                Notes = Assembly.LoadFrom(temp.P("VELLATRA NOTE.exe"));
                 Root = Path.GetDirectoryName(new Uri(Notes.CodeBase).LocalPath);
+                // another test class may have removed the shared folder when it ended
                 Directory.CreateDirectory(Root);
-                if (!File.Exists(Path.Combine(Root, "VELLATRA NOTE.exe"))) File.Copy(temp.P("VELLATRA NOTE.exe"), Path.Combine(Root, "VELLATRA NOTE.exe"));
+                if (!File.Exists(Path.Combine(Root, "VELLATRA NOTE.exe"))) File.Copy(Path.Combine(Repo, "bin", "VELLATRA NOTE.exe"), Path.Combine(Root, "VELLATRA NOTE.exe"));
                 File.Copy(Path.Combine(Repo, "bin", "LNEditorManager.exe"), Path.Combine(Root, "LNEditorManager.exe"), true);
                 Manager = Assembly.LoadFrom(Path.Combine(Root, "LNEditorManager.exe"));
             }
-            public void Dispose() { temp.Dispose(); }
         }
 
         /// <summary>
