@@ -121,6 +121,8 @@ namespace ELVOTRO
         {
             // Clearing bCloseToTaskbar first makes Close end the app rather than hide it.
             bCloseToTaskbar = false;
+            // Mono：先收起托盘图标，否则退出后由终结器移除它，那时 X 连接已断开，进程报错退出
+            notifyIcon1.Visible = false;
             Close();
         }
 

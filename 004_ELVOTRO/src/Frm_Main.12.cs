@@ -9,9 +9,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
+using DrareTec;
 using FENDEDOR;
 using LNInterface;
 using VellaRio.SQL;
+using VellaRio.TEXT;
 
 namespace ELVOTRO
 {
@@ -535,6 +537,97 @@ namespace ELVOTRO
                 StateMsg2 = tlbl_State_Msg2,
                 LNExtend = new Dictionary<string, object>(),
             };
+        }
+        #endregion
+        #region 模板 与 加密
+        /// <summary>
+        /// 模板管理：配置库 TEMPLATE 表（名称、内容），在 Frm_Mgr 中增删改和调整顺序，新增、修改用 Frm_Template
+        /// </summary>
+        private void 设置模板ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Frm_Mgr frm = new Frm_Mgr();
+            frm.L_sPathDB = sPathConfig;
+            frm.L_sPathDBP = L_Func.DecodeBase64_2(Res_Sql_Startup.s_sql_p.Substring(2));
+            frm.L_sTitle = "模板管理";
+            frm.L_sSql_Load = Res_Sql.s_sql_select_template;
+            frm.L_sColumns_Load = "NAME";
+            frm.L_sSql_Switch = Res_Sql.s_sql_update_config_lid.Replace("[TABLE]", "TEMPLATE");
+            frm.L_sColumns_Switch = "LID";
+            frm.L_sSql_Add = Res_Sql.s_sql_insert_config_template;
+            frm.L_lsColumns_Add = new List<string>() { "NAME", "BODY" };
+            frm.L_sColumns_Lid = "LID";
+            frm.L_sSql_Edit = Res_Sql.s_sql_update_config_template;
+            frm.L_lsColumns_Edit = new List<string>() { "NAME", "BODY" };
+            frm.L_sSql_Delete = Res_Sql.s_sql_delete_config_template;
+            frm.L_sNote = "管理正文模板：编辑笔记时在工具栏选择模板，点击“插入模板”插入到正文的光标处。";
+            frm.L_bDefaultVisible = false;
+            frm.L_cViewer = new TextBox() { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
+            frm.L_Add += (f, ea) => pEditTemplate(f, ea, true);
+            frm.L_Edit += (f, ea) => pEditTemplate(f, ea, false);
+            frm.L_SelectedChanged += (f, ea) => ea.Viewer.Text = ea.ShowClear ? (string)ea.Context["BODY"] : "";
+            frm.ShowDialog();
+            string sMsg = pLoadTemplate(true);
+            if (!string.IsNullOrEmpty(sMsg))
+                MessageBox.Show(sMsg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void pEditTemplate(Frm_Mgr sender, L_EventArgs e, bool bAdd)
+        {
+            Frm_Template frm = new Frm_Template();
+            frm.L_lsNames = (List<string>)e.Context["repetition"];
+            if (!bAdd)
+            {
+                frm.L_sName = (string)e.Context["NAME"];
+                frm.L_sBody = (string)e.Context["BODY"];
+            }
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                Dictionary<string, object> dic = new Dictionary<string, object>() { { "NAME", frm.L_sName }, { "BODY", frm.L_sBody } };
+                if (!bAdd)
+                    dic.Add("GUID", (string)e.Context["GUID"]);
+                sender.L_pSave(bAdd, dic);
+            }
+        }
+
+        /// <summary>
+        /// 插入模板：选中的模板展开后插入正文光标处，光标停在 [CURSOR] 处（无则在插入的文字之后）
+        /// </summary>
+        private void tBtn_Insert_Click(object sender, EventArgs e)
+        {
+            if (!toolBtn_Save.Enabled || tcbox_Editor.SelectedIndex > 1)
+            {
+                LTipSimple.Show(panel_Body, toolBtn_Save.Enabled ? "不支持非默认编辑器！" : "当前处于查看模式    \r\n功能不可用", LTipMsg.Msg, LTipLook.Common);
+                return;
+            }
+            if (tCbox_Template.SelectedIndex < 0)
+                return;
+            string sBody = dtTemplate.Rows[tCbox_Template.SelectedIndex]["BODY"].DBToString();
+            int iCursor = sBody.IndexOf("[CURSOR]");
+            // 正文框里换行只占一个字符
+            string sText = sBody.RString().Replace("\r\n", "\n");
+            pInsertTbody(sText, iCursor < 0 ? sText.Length : sBody.Substring(0, iCursor).RString().Replace("\r\n", "\n").Length);
+        }
+
+        /// <summary>
+        /// 加密笔记：未加密时设置密码和密码提示（MD5(密码 + "LesX2") 与提示随笔记保存），已加密时取消加密
+        /// </summary>
+        private void 加密笔记ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (加密笔记ToolStripMenuItem.Checked)
+            {
+                加密笔记ToolStripMenuItem.Checked = false;
+                sBodyPsw = sPswTip = "";
+                return;
+            }
+            Frm_Psw frm = new Frm_Psw();
+            frm.L_ShowTip = true;
+            frm.L_NoteVisible = true;
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                sBodyPsw = VELLATRA_PSW.EncryptMD5(frm.L_Psw + "LesX2");
+                sPswTip = frm.L_PswNote;
+                加密笔记ToolStripMenuItem.Checked = true;
+            }
         }
         #endregion
     }

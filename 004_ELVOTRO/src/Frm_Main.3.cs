@@ -828,9 +828,9 @@ namespace ELVOTRO
             fmgr.L_sColumns_Load = "NAME";
             fmgr.L_sColumns_Switch = "LID";
             // Template lists edit font and both colors. Color lists edit only a name and a color.
-            fmgr.L_lsColumns_Add = (eRichSettingType != ERichSettingType.插入模板) ? new List<string>() { "NAME", "COLOR" } : new List<string>() { "NAME", "FONT", "FORECOLOR", "BACKCOLOR" };
+            fmgr.L_lsColumns_Add = (eRichSettingType != ERichSettingType.字体模板) ? new List<string>() { "NAME", "COLOR" } : new List<string>() { "NAME", "FONT", "FORECOLOR", "BACKCOLOR" };
             fmgr.L_sColumns_Lid = "LID";
-            fmgr.L_lsColumns_Edit = (eRichSettingType != ERichSettingType.插入模板) ? new List<string>() { "NAME", "COLOR" } : new List<string>() { "NAME", "FONT", "FORECOLOR", "BACKCOLOR" };
+            fmgr.L_lsColumns_Edit = (eRichSettingType != ERichSettingType.字体模板) ? new List<string>() { "NAME", "COLOR" } : new List<string>() { "NAME", "FONT", "FORECOLOR", "BACKCOLOR" };
             fmgr.L_Add += Fmgr_FontColor_L_Add;
             fmgr.L_Edit += Fmgr_FontColor_L_Edit;
             fmgr.L_SelectedChanged += Fmgr_FontColor_L_SelectedChanged;

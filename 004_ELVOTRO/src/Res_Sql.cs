@@ -65,6 +65,9 @@ namespace ELVOTRO {
         internal static string s_sql_update_main_level_where_guid => ResourceManager.GetString("s_sql_update_main_level_where_guid", resourceCulture);
         internal static string s_sql_vacuum => ResourceManager.GetString("s_sql_vacuum", resourceCulture);
         internal static string s_sql_select_template => ResourceManager.GetString("s_sql_select_template", resourceCulture);
+        internal static string s_sql_insert_config_template => ResourceManager.GetString("s_sql_insert_config_template", resourceCulture);
+        internal static string s_sql_update_config_template => ResourceManager.GetString("s_sql_update_config_template", resourceCulture);
+        internal static string s_sql_delete_config_template => ResourceManager.GetString("s_sql_delete_config_template", resourceCulture);
         internal static string s_sql_select_style => ResourceManager.GetString("s_sql_select_style", resourceCulture);
         internal static string s_sql_update_style => ResourceManager.GetString("s_sql_update_style", resourceCulture);
         internal static string s_sql_select_fonttemplate => ResourceManager.GetString("s_sql_select_fonttemplate", resourceCulture);

@@ -18,16 +18,12 @@ namespace FENDEDOR
         {
             int iResult = iOpacity;
             bool bClosed = false;
-            // 不随弹出框的字体缩放：Mono 上缩放后的控件比弹出框大，文字和 × 被挤到框外
-            VELLATRA_Opacity lo = new VELLATRA_Opacity { AutoScaleMode = AutoScaleMode.None, L_BackColor = cBack, L_ForeColor = cFore, L_Opacity = iOpacity, Width = width };
+            VELLATRA_Opacity lo = new VELLATRA_Opacity { L_BackColor = cBack, L_ForeColor = cFore, L_Opacity = iOpacity, Width = width };
             VELLATRA_Popup lpopup = new VELLATRA_Popup(lo, false) { Name = "LESLIE_TMD", Opacity = iOpacity / 100.0 };
             lo.L_ValueChanged += (s, e) => lpopup.Opacity = Convert.ToDouble((int)e.Argument) / 100;
             lo.L_Closed += (s, e) =>
             {
                 iResult = (int)e.Argument;
-                // 像按 Esc 一样关闭：Mono 上只有这样弹出框才交还键盘，否则之后的按键都送到已关闭的弹出框
-                Message m = Message.Create(lpopup.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
-                lpopup.PreProcessMessage(ref m);
                 lpopup.Close();
             };
             lpopup.Closed += (s, e) => bClosed = true;

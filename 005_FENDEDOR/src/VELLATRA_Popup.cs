@@ -9,6 +9,10 @@ namespace FENDEDOR;
 public class VELLATRA_Popup : ToolStripDropDown
 {
     private ToolStripControlHost _host;
+    /// <summary>
+    /// 弹出框从哪个控件弹出（L_Show），关闭时焦点回到它所在的窗体
+    /// </summary>
+    private Control _owner;
 
     [Category("FENDEDOR")]
     [Description("进入动画\r\n默认：无（AW_ACTIVATE）")]
@@ -39,6 +43,9 @@ public class VELLATRA_Popup : ToolStripDropDown
     public VELLATRA_Popup(Control control, bool autoSize = false)
     {
         L_Control = control;
+        // 弹出框里的控件保持自己的大小，不随弹出框的字体缩放：Mono 上缩放后的控件比弹出框大，文字和按钮被挤到框外
+        if (control is ContainerControl container)
+            container.AutoScaleMode = AutoScaleMode.None;
         _host = new ToolStripControlHost(L_Control);
         AutoSize = autoSize;
         Size = new Size(L_Control.Size.Width, L_Control.Size.Height);
@@ -108,6 +115,7 @@ public class VELLATRA_Popup : ToolStripDropDown
             loc.Y -= (Size.Height + area.Height);
         // Show expects a point relative to fromControl, so the screen point is converted back.
         loc = fromControl.PointToClient(loc);
+        _owner = fromControl;
         Show(fromControl, loc, L_Direction);
     }
     /// <summary>
@@ -130,6 +138,7 @@ public class VELLATRA_Popup : ToolStripDropDown
                 loc.X = w.Left + w.Width - Size.Width;
             if (loc.Y + Size.Height > w.Top + w.Height)
                 loc.Y -= (Size.Height + ctl.Height);
+            _owner = frm;
             Show(frm, loc, L_Direction);
         }
         else
@@ -149,6 +158,7 @@ public class VELLATRA_Popup : ToolStripDropDown
                     loc.X = w.Left + w.Width - Size.Width;
                 if (loc.Y + Size.Height > w.Top + w.Height)
                     loc.Y -= (Size.Height + ctl.Height);
+                _owner = frm;
                 Show(frm, loc, L_Direction);
             }
         }
@@ -169,9 +179,33 @@ public class VELLATRA_Popup : ToolStripDropDown
         }
     }
 
+    /// <summary>
+    /// Mono 的布局把控件改成它的首选大小：布局后控件回到原来的大小，弹出框与它一样大。
+    /// </summary>
+    protected override void OnLayout(LayoutEventArgs e)
+    {
+        Size size = L_Control?.Size ?? Size.Empty;
+        base.OnLayout(e);
+        if (AutoSize || L_Control == null) return;
+        L_Control.Size = size;
+        Size = size;
+    }
+
     protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
     {
         base.OnClosed(e);
+        // 像按 Esc 一样交还键盘：Mono 的 Close() 只隐藏弹出框，它仍收着键盘，之后的按键都送到这个（已释放的）弹出框
+        Message m = Message.Create(Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+        PreProcessMessage(ref m);
+        // 焦点回到弹出前的控件：Mono 上焦点仍记在弹出框里的控件上，之后点到的 RichTextBox 收不到按键
+        Form form = _owner?.FindForm();
+        if (form != null)
+        {
+            if (form.ActiveControl != null)
+                form.ActiveControl.Focus();
+            else
+                form.Focus();
+        }
         // Each popup is made for one showing. Once the Closed handlers have run it is disposed,
         // so Mono does not finalize its double buffer after the display is gone at exit (which
         // throws in XplatUIX11 and ends the program with an error).
