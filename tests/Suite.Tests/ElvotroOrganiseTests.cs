@@ -449,6 +449,7 @@ namespace Suite.Tests
         {
             string guid = app.NewNote("h", "v1");
             foreach (string v in new[] { "v2", "v3" }) { Edit(guid); app.Body.Text = v; Save(); }
+            app.Exec("UPDATE EDIT SET EDIT='2020-01-01 00:00:0' || substr(BODY, 2, 1)");   // listed newest first, saved in one second
             string dir = app.root.P("out");
             Directory.CreateDirectory(dir);
             On("System.Windows.Forms.MessageBox+MessageBoxForm", f => f.DialogResult = DialogResult.OK);
@@ -456,12 +457,12 @@ namespace Suite.Tests
             {
                 var list = C<ListBox>(f, "listBox1");
                 Assert.Equal(3, list.Items.Count);
-                list.SelectedIndex = 0;
+                list.SelectedIndex = 2;
                 Assert.Equal("v1", C<RichTextBox>(f, "tBox_Body").Text);
                 C<ToolStripButton>(f, "tBtn_Diff").PerformClick();
                 dynamic diff = Application.OpenForms.Cast<Form>().Single(o => o.GetType().Name == "Frm_Diff");
                 C<Button>(diff, "btn_1").PerformClick();
-                list.SelectedIndex = 2;
+                list.SelectedIndex = 0;
                 C<Button>(diff, "btn_2").PerformClick();
                 Assert.Equal("v1", diff.L_Body1);
                 Assert.Equal("v3", diff.L_Body2);
