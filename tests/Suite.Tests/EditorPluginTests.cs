@@ -55,6 +55,7 @@ namespace Suite.Tests
             public string File = Package;
             public Answers()
             {
+                TempRoot.ForgetGoneDialogFolder();
                 // Mono runs no Tick while one is running, so the answer is posted: it may open the next dialog itself.
                 timer.Tick += (s, e) =>
                 {

@@ -51,6 +51,7 @@ namespace Suite.Tests
             public readonly Dictionary<string, Action<Form>> On = new Dictionary<string, Action<Form>>();
             public Answers()
             {
+                TempRoot.ForgetGoneDialogFolder();
                 // Mono runs no Tick while one is running, so the answer is posted: it may open the next dialog itself.
                 timer.Tick += (s, e) =>
                 {
