@@ -20,6 +20,7 @@ namespace ELVOTRO
     public partial class Frm_BodyView : Form
     {
         VELLATRA_Popup lpopup;
+        string sPathBinFile;   //Lpm_BinToFile_DoWork 写出的临时文件
 
         public Frm_BodyView()
         {
@@ -171,9 +172,8 @@ namespace ELVOTRO
 
                     if (string.IsNullOrEmpty(sMsg))
                     {
-                        // Only the unprefixed name is checked here, even though the worker may
-                        // have written a [GUID]-prefixed name.
-                        sPathTempFile = this.L_sPathTemp + @"\ATTACH\" + sName + sSuffix;
+                        // 工作线程写出的文件（同名文件已存在时带 [GUID] 前缀）
+                        sPathTempFile = sPathBinFile;
                         if(File.Exists(sPathTempFile))
                         {
                             if (sPathSave != "")
@@ -274,6 +274,7 @@ namespace ELVOTRO
                 {
                     sPathSaveFile = sPathTempPath + "\\" + "[" + Guid.NewGuid().ToString() + "]" + sName + sSuffix;
                 }
+                sPathBinFile = sPathSaveFile;
                 VELLATRA_FILE.BytesToFile(bFile, sPathSaveFile);
                 sender.L_Argument = "";
             }

@@ -22,7 +22,7 @@ namespace Suite.Tests
         /// stubs/update-server on a free loopback port, reached as the programs reach it: through the proxy setting
         /// (the programs get it from http_proxy).
         /// </summary>
-        sealed class StandIn : IDisposable
+        internal sealed class StandIn : IDisposable
         {
             readonly Process p;
             readonly IWebProxy old = WebRequest.DefaultWebProxy;
