@@ -303,16 +303,13 @@ namespace Suite.Tests
             NoteWithAttachment("b");
             string db = Path.GetFileName(app.F<string>("sUserSqlite")), a = Attachments.L_AllItems.Single().Guid;
             string att = "ATTACH/" + app.F<string>("sAttachFolderName") + "/" + a;
-            // the program's files in the install root (the copy of VELLATRA NOTE.exe is gone once another class's fixture ended)
-            var program = Directory.GetFiles(app.root.Dir).Select(Path.GetFileName).Where(f => f.EndsWith(".exe") || f.EndsWith(".dll")).ToList();
-            Assert.Contains("LNConfig.dll", program);
             Func<string, Ionic.Zip.ZipFile> zip = dir => Ionic.Zip.ZipFile.Read(Directory.GetFiles(dir, "*.zip").Single());
 
             string z1 = Folder("zip");
             Menu("打包ToolStripMenuItem1");
             Assert.Contains("备份结果：备份成功！\r\n是否在资源管理器中打开？", Boxes);
             using (var z = zip(z1))
-                Assert.Equal(new[] { db, att }.Concat(program).OrderBy(x => x), z.EntryFileNames.Where(e => !e.EndsWith("/")).OrderBy(x => x));
+                Assert.Equal(new[] { db, att, "LNConfig.dll", "LNEditor.dll", "VELLATRA NOTE.exe" }.OrderBy(x => x), z.EntryFileNames.Where(e => !e.EndsWith("/")).OrderBy(x => x));
 
             string plain = Folder("plain");
             Menu("不打包ToolStripMenuItem");

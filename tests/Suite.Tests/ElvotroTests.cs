@@ -26,13 +26,13 @@ namespace Suite.Tests
         {
             // one copy for the whole run, the dialog tests' too (Mono's LoadFrom gives back the first copy loaded, whatever the path)
             static readonly TempRoot Shared = new TempRoot();
+            internal static readonly string Built = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ElvotroTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "bin", "VELLATRA NOTE.exe");
             internal static readonly Assembly SharedExe = Load();
             public readonly TempRoot Root = Shared;
             public readonly Assembly Exe = SharedExe;
             static Assembly Load()
             {
-                string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ElvotroTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "bin", "VELLATRA NOTE.exe");
-                File.Copy(exe, Shared.P("VELLATRA NOTE.exe"));
+                File.Copy(Built, Shared.P("VELLATRA NOTE.exe"));
                 return Assembly.LoadFrom(Shared.P("VELLATRA NOTE.exe"));
             }
             public void Dispose() { Root.Dispose(); }
@@ -107,6 +107,7 @@ namespace Suite.Tests
             Directory.CreateDirectory(root.Dir);   // another class's fixture may have removed it
             foreach (string d in Directory.GetDirectories(root.Dir)) Directory.Delete(d, true);
             foreach (string f in Directory.GetFiles(root.Dir).Where(f => Path.GetFileName(f) != "VELLATRA NOTE.exe")) File.Delete(f);
+            if (!File.Exists(root.P("VELLATRA NOTE.exe"))) File.Copy(TempProgram.Built, root.P("VELLATRA NOTE.exe"));   // the update check and the backup read it
             main = (Form)Activator.CreateInstance(program.Exe.GetType("ELVOTRO.Frm_Main"));
             main.Show();
             // the fonts and the editors load on their own threads and post their lists back: wait for both
