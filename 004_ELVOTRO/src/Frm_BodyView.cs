@@ -212,7 +212,7 @@ namespace ELVOTRO
                 // returns OK.
                 if (sPathSave == "")
                 {
-                    System.Diagnostics.Process.Start(sPathSaveFile);
+                    VELLATRA_FILE.OpenPath(sPathSaveFile);
                 }
                 else 
                 {

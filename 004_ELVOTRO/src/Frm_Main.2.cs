@@ -483,7 +483,7 @@ namespace ELVOTRO
                 // associated program. Otherwise the user is offered to reveal the saved file.
                 if (sPathAttachView == "")
                 {
-                    Process.Start(sPathResult);
+                    VELLATRA_FILE.OpenPath(sPathResult);
                 }
                 else
                 {
@@ -649,7 +649,7 @@ namespace ELVOTRO
                 #endregion
                 if (sPathAttachView == "")
                 {
-                    Process.Start(sPathResult);
+                    VELLATRA_FILE.OpenPath(sPathResult);
                 }
                 else
                 {

@@ -470,7 +470,8 @@ namespace ELVOTRO
                 string lpsw = this.sBodyPsw;
                 string lpswN = this.sPswTip;
                 string editMsg = arg["EDITORMSG"].ToString();
-                string attachHas = "";
+                // 没有附件改动时（如只切换了附件类型）按已有附件记下类型，附件过滤才认得出
+                string attachHas = dtAttach.Rows.Count > 0 ? ((bool)arg["ATTACHTYPE"] ? "1" : "0") : "";
                 string summary = arg["SUMMARY"].ToString();
 
                 if (lsCAE.Count > 0)

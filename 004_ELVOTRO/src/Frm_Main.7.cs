@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using LNInterface;
@@ -23,11 +24,13 @@ namespace ELVOTRO
         private void 分享ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<string> tlist = new List<string>();
+            List<int> liRow = new List<int>();   //列表第 k 项在 dtMain 中的行号（加密笔记不列出）
             for (int i = 0; i < dtMain.Rows.Count; i++)
             {
                 if (L_Func.DBToString(dtMain.Rows[i]["TYPE"]) != "1")
                 {
                     tlist.Add(L_Func.DBToString(dtMain.Rows[i]["TITLE"]));
+                    liRow.Add(i);
                 }
             }
             Frm_SelectMulti fsm = new Frm_SelectMulti();
@@ -42,7 +45,7 @@ namespace ELVOTRO
                 lpShare.L_Title = "生成分享文件";
                 lpShare.L_CancelBtnVisiable = false;
                 lpShare.L_ProgressStyle = ProgressStyle.Unknow;
-                lpShare.L_Argument = new List<object>() { stemp, fsm.ls_SelectIndex };
+                lpShare.L_Argument = new List<object>() { stemp, fsm.ls_SelectIndex.Select(k => liRow[k]).ToList() };
                 lpShare.L_TextDefault = "正在生成分享文件……";
                 lpShare.L_Do += LpShare_L_Do;
                 lpShare.ShowDialog();
@@ -98,7 +101,8 @@ namespace ELVOTRO
         {
             try
             {
-                string sFullBase = Path.GetFullPath(sBase).TrimEnd('\\') + "\\";
+                // 完整路径用本平台的分隔符（Mono 上是 /）
+                string sFullBase = Path.GetFullPath(sBase).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 string sFull = Path.GetFullPath(sPath);
                 return sFull.StartsWith(sFullBase, StringComparison.OrdinalIgnoreCase);
             }
@@ -469,7 +473,7 @@ namespace ELVOTRO
                     //自动打开路径
                     if (MessageBox.Show("导出笔记完成！\r\n是否在资源管理器中打开？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        System.Diagnostics.Process.Start(folderBrowserDialog1.SelectedPath);
+                        VELLATRA_FILE.OpenPath(folderBrowserDialog1.SelectedPath);
                     }
                 }
 
@@ -531,7 +535,7 @@ namespace ELVOTRO
 
                         if (MessageBox.Show("导出笔记完成！\r\n是否在资源管理器中打开？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
-                            System.Diagnostics.Process.Start(folderBrowserDialog1.SelectedPath);
+                            VELLATRA_FILE.OpenPath(folderBrowserDialog1.SelectedPath);
                         }
                     }
                     else
@@ -571,7 +575,7 @@ namespace ELVOTRO
                 string sType = L_Func.DBToString(dtMain1.Rows[i]["TYPE"]);
                 string sRichType = L_Func.DBToString(dtMain1.Rows[i]["RICHTYPE"]);
                 string sMainGuid = L_Func.DBToString(dtMain1.Rows[i]["GUID"]);
-                string sSuffix = L_Func.DBToString(dtGuid.Rows[0]["SUFFIX"]);
+                string sSuffix = L_Func.DBToString(dtMain1.Rows[i]["SUFFIX"]);
                 string sTitle = VellaRio.TEXT.VELLATRA_TEXT.ReplaceFileName(L_Func.DBToString(dtMain1.Rows[i]["TITLE"]), ' ') + "_" + sMainGuid;
 
                 sender.L_pSetProgress(Convert.ToInt32(i2 * fInd), L_Func.DBToString(dtMain1.Rows[i]["TITLE"]));

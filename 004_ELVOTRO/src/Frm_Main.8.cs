@@ -426,6 +426,28 @@ namespace ELVOTRO
                 }
             }
         }
+        private void 文件夹附件ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!普通附件ToolStripMenuItem.Checked)
+            {
+                if (!bNewEdit)
+                {
+                    if (MessageBox.Show("确定将 [嵌入附件] 转换成 [标准附件] 吗？", "附件", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        bSwitchFolderAttach = !bSwitchFolderAttach;
+                        普通附件ToolStripMenuItem.Checked = true;
+                        嵌入附件ToolStripMenuItem.Checked = false;
+                    }
+                    else
+                        return;
+                }
+                else
+                {
+                    普通附件ToolStripMenuItem.Checked = true;
+                    嵌入附件ToolStripMenuItem.Checked = false;
+                }
+            }
+        }
         #endregion
         #endregion
         #region 远程笔记

@@ -315,7 +315,7 @@ namespace ELVOTRO
             if (tDt != null && tDt.Rows.Count > 0)
             {
                 string tNote = L_Func.DBToString(tDt.Rows[0]["NOTE"]);
-                MessageBox.Show(VellaRio.TEXT.VELLATRA_REFLECTION.RString(sAttachNoteTip), "附件备注");
+                MessageBox.Show(VellaRio.TEXT.VELLATRA_REFLECTION.RString(tNote), "附件备注");
             }
             else
             {

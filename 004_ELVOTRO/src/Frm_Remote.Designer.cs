@@ -149,7 +149,8 @@ namespace ELVOTRO
             {
                 int n = lBox_List.SelectedIndex;
                 string st = leEmail.LE_MailList.lsTitle[n];
-                string stt = st.Length >= 17 ? st.Substring(0, 17) : st;
+                // 标签 "[ELVOTRO][NEW]"、"[ELVOTRO][EDIT" 都是 14 个字符
+                string stt = st.Length >= 14 ? st.Substring(0, 14) : st;
 
                 //新增
                 if (stt == "[ELVOTRO][NEW]")
@@ -160,7 +161,7 @@ namespace ELVOTRO
                     btn_Append.Enabled = false;
                     btn_Cover.Enabled = false;
 
-                    tBox_Title.Text = st.Substring(17);
+                    tBox_Title.Text = st.Substring(14);
                     lpm_GetEmailMsg.L_Argument = leEmail.LE_MailList.lsUID[n];
                     lpm_GetEmailMsg.ShowDialog();
  
@@ -198,7 +199,7 @@ namespace ELVOTRO
                     btn_Add.Enabled = false;
                     btn_Append.Enabled = true;
                     btn_Cover.Enabled = true;
-                    tBox_Title.Text = st.Substring(18).Replace("[", "").Replace("]", "");
+                    tBox_Title.Text = st.Substring(15).Replace("[", "").Replace("]", "");
                     lpm_GetEmailMsg.L_Argument = leEmail.LE_MailList.lsUID[n];
                     lpm_GetEmailMsg.ShowDialog();
                     string sError = (string)lpm_GetEmailMsg.L_Argument;

@@ -171,10 +171,12 @@ namespace FENDEDOR
         {
             // Callable from any thread. A call from off the UI thread is re-run on it, and is
             // dropped if the form is already disposed.
-            if (this.InvokeRequired)
+            // Under Mono the form's own InvokeRequired stays false until Load has finished, so a worker
+            // that ends at once is known by its thread and handed over through a child control.
+            if (this.InvokeRequired || Thread.CurrentThread == tWork)
             {
                 if (this.IsDisposed || this.Disposing) return;
-                this.Invoke(new Action<bool>(L_pExit), new object[] { bOKCancel });
+                lbl_Msg.Invoke(new Action<bool>(L_pExit), new object[] { bOKCancel });
             }
             else
             {
