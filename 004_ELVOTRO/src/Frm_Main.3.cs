@@ -618,10 +618,9 @@ namespace ELVOTRO
             if (tBox_Body.SelectedText == sSearchText)
             {
                 tBox_Body.SelectedText = sReplaceText;
-                // Text after the replaced spot moves by the length difference. Example: replacing
-                // "ab" with "xyz" at index 5 moves iSearchIndex to 6, so the next search starts at
-                // 7, just past the new text.
-                iSearchIndex += sReplaceText.Length - sSearchText.Length;
+                // The next search starts just past the new text. Example: replacing "ab" with
+                // "xyz" at index 5 moves iSearchIndex to 7, so the next search starts at 8.
+                iSearchIndex += sReplaceText.Length - 1;
                 //继续查找下一个
                 pFind(sSearchText, bCase, bWhole);
             }

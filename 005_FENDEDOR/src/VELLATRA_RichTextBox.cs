@@ -29,6 +29,16 @@ namespace FENDEDOR
             set { base.SelectionBullet = value; if (!value) pSetLinePrefix(null); }
         }
 
+        /// <summary>
+        /// 与 .NET 一样选中找到的文字（Mono 的 Find 只返回位置）
+        /// </summary>
+        public new int Find(string str, int start, RichTextBoxFinds options)
+        {
+            int i = base.Find(str, start, options);
+            if (i >= 0) Select(i, str.Length);
+            return i;
+        }
+
         // 本控件写入的编号：可选的“(”，数字/字母/罗马数字/中文，可选的“).”“)”“.”，后跟一个制表符
         private static readonly Regex rPrefix = new Regex(@"^\(?([0-9]+|[A-Za-z]+|[一二三四五六七八九十]+|[甲乙丙丁戊己庚辛壬癸])(\)\.|\)|\.)?\t");
 

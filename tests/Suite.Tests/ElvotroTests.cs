@@ -42,11 +42,13 @@ namespace Suite.Tests
         /// Answers the modal dialogs of the start and of the jobs: the picker (add a notebook when it lists none, else
         /// open the first), the new-notebook and password dialogs, and every MessageBox (with Yes; its caption and, under Mono, its text are kept).
         /// </summary>
-        sealed class Answers : IDisposable
+        internal sealed class Answers : IDisposable
         {
             readonly Timer timer = new Timer { Interval = 50 };
             readonly HashSet<Form> busy = new HashSet<Form>();
             public readonly List<string> Boxes = new List<string>();
+            /// <summary>Answers for other dialogs, by full type name; they come before the ones below.</summary>
+            public readonly Dictionary<string, Action<Form>> On = new Dictionary<string, Action<Form>>();
             public Answers()
             {
                 // Mono runs no Tick while one is running, so the answer is posted: it may open the next dialog itself.
@@ -55,7 +57,8 @@ namespace Suite.Tests
                     var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !busy.Contains(x));
                     if (f == null || f.DialogResult != DialogResult.None) return;
                     Action answer = null;
-                    switch (f.GetType().Name)
+                    if (On.TryGetValue(f.GetType().FullName, out var on)) answer = () => on(f);
+                    else switch (f.GetType().Name)
                     {
                         case "Frm_StartUp":
                             var cells = Field<Panel>(Field<LListBoxPlus>(f, "lesliE_ListBoxPlusNew1"), "panel_List").Controls.Cast<Control>().ToList();
@@ -93,9 +96,9 @@ namespace Suite.Tests
         }
 
         const string Psw = "pw1";
-        readonly TempRoot root;
-        readonly Form main;
-        readonly Answers answers = new Answers();
+        internal readonly TempRoot root;
+        internal readonly Form main;
+        internal readonly Answers answers = new Answers();
 
         public ElvotroTests(TempProgram program)
         {
@@ -117,26 +120,26 @@ namespace Suite.Tests
             DrareTecTests.DrainTips();
         }
 
-        T F<T>(string name) => Field<T>(main, name);
-        void Call(string method, params object[] args) => main.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args);
-        VELLATRA_RichTextBox Body => F<VELLATRA_RichTextBox>("tBox_Body");
-        LListBoxPlus Titles => F<LListBoxPlus>("llBox_Title");
+        internal T F<T>(string name) => Field<T>(main, name);
+        internal object Call(string method, params object[] args) => main.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args);
+        internal VELLATRA_RichTextBox Body => F<VELLATRA_RichTextBox>("tBox_Body");
+        internal LListBoxPlus Titles => F<LListBoxPlus>("llBox_Title");
 
         /// <summary>The open notebook's database, with the key the picker returned.</summary>
-        DataTable Notebook(string sql)
+        internal DataTable Notebook(string sql)
         {
             var dt = new VELLATRA_SQLITE_NEW("data source=" + F<string>("sUserSqlite") + ";password=" + F<string>("sUserSqliteP")).GetDataTable(sql, out string error);
             Assert.Equal("", error);
             return dt;
         }
 
-        void Exec(string sql)
+        internal void Exec(string sql)
         {
             Assert.Equal("", new VELLATRA_SQLITE_NEW("data source=" + F<string>("sUserSqlite") + ";password=" + F<string>("sUserSqliteP")).ExecSql(sql));
         }
 
         /// <summary>New note, title and body, saved with the save button; returns its GUID.</summary>
-        string NewNote(string title, string body, Action<VELLATRA_RichTextBox> edit = null)
+        internal string NewNote(string title, string body, Action<VELLATRA_RichTextBox> edit = null)
         {
             F<ToolStripButton>("toolBtn_Add").PerformClick();
             F<TextBox>("tBox_Title").Text = title;
@@ -148,7 +151,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Clicks the note in the list, as the user picks it.</summary>
-        void Pick(string guid)
+        internal void Pick(string guid)
         {
             Titles.L_ClickedGuid = guid;
             var cell = Field<Panel>(Titles, "panel_List").Controls.Cast<LListBoxCell>().Single(c => (string)c.L_Argument == guid);
