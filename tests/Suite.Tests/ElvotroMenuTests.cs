@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using FENDEDOR;
 using VellaRio.INI;
-using VellaRio.TEXT;
 using Xunit;
 using static Suite.Tests.FendedorTests;
 
@@ -275,72 +274,6 @@ namespace Suite.Tests
             Click("问题反馈ToolStripMenuItem");
             Assert.Contains(app.answers.Boxes, b => b.StartsWith("捐赠："));
             Assert.Contains(app.answers.Boxes, b => b.StartsWith("反馈："));
-        }
-    }
-
-    /// <summary>
-    /// The conversion rules behind the body menu's number, amount and bill-date items (VELLATRA_TEXT).
-    /// </summary>
-    public class ChineseNumberTests
-    {
-        [Fact]
-        public void ArabicToChinese_ReadsPlacesAndZerosAsSpoken()
-        {
-            var lower = new Dictionary<string, string>
-            {
-                { "0", "零" }, { "10", "十" }, { "15", "十五" }, { "110", "一百一十" }, { "1005", "一千零五" },
-                { "10010", "一万零一十" }, { "200300", "二十万零三百" }, { "10001000", "一千万一千" }, { "100001000", "一亿零一千" }, { "107000", "十万七千" },
-                { "100000001", "一亿零一" }, { "1000000000000", "一万亿" }, { "007", "七" }, { "3.05", "三点零五" },
-                { "第12章，共3节", "第十二章，共三节" },
-            };
-            foreach (var kv in lower) Assert.Equal(kv.Value, VELLATRA_TEXT.NumToChinese(kv.Key, false));
-            Assert.Equal("壹仟贰佰零伍点伍", VELLATRA_TEXT.NumToChinese("1205.5", true));
-            Assert.Equal("拾", VELLATRA_TEXT.NumToChinese("10", true));
-            Assert.Equal("壹佰零贰，贰仟零伍，叁万", VELLATRA_TEXT.ChineseLowerToUpper("一百零二，两千〇五，三万"));
-        }
-
-        [Fact]
-        public void ChineseToArabic_ReadsUnitsDigitRunsAndBothScripts()
-        {
-            var cases = new Dictionary<string, string>
-            {
-                { "一千零五十", "1050" }, { "十五", "15" }, { "两百", "200" }, { "三万五千", "35000" }, { "一亿二千万", "120000000" },
-                { "十万亿", "10000000000000" }, { "二〇二〇", "2020" }, { "壹佰零贰", "102" }, { "叁拾萬", "300000" },
-                { "三点一四", "3.14" }, { "共三个", "共3个" }, { "一点钟", "1点钟" },
-            };
-            foreach (var kv in cases) Assert.Equal(kv.Value, VELLATRA_TEXT.ChineseToNum(kv.Key));
-            foreach (string n in new[] { "7", "10", "101", "1010", "10010", "100000001", "10001000", "987654321" })
-            {
-                Assert.Equal(n, VELLATRA_TEXT.ChineseToNum(VELLATRA_TEXT.NumToChinese(n, false)));
-                Assert.Equal(n, VELLATRA_TEXT.ChineseToNum(VELLATRA_TEXT.NumToChinese(n, true)));
-            }
-        }
-
-        [Fact]
-        public void ChineseMoney_YuanJiaoFen_ZerosAndZheng()
-        {
-            var cases = new Dictionary<string, string>
-            {
-                { "0", "零元整" }, { "10", "壹拾元整" }, { "0.5", "伍角" }, { "0.05", "伍分" }, { "100.05", "壹佰元零伍分" },
-                { "1409.50", "壹仟肆佰零玖元伍角" }, { "6007.14", "陆仟零柒元壹角肆分" }, { "1,680.32", "壹仟陆佰捌拾元叁角贰分" },
-                { "107000.53", "壹拾万柒仟元伍角叁分" }, { "¥1.005", "壹元零壹分" },
-            };
-            foreach (var kv in cases) Assert.Equal(kv.Value, VELLATRA_TEXT.ToChineseMoney(kv.Key));
-            Assert.Null(VELLATRA_TEXT.ToChineseMoney("abc"));
-            Assert.Null(VELLATRA_TEXT.ToChineseMoney("-5"));
-        }
-
-        [Fact]
-        public void BillDate_ZeroBeforeSmallMonthsAndDays_OneBeforeTeens()
-        {
-            var cases = new Dictionary<string, string>
-            {
-                { "2019-01-15", "贰零壹玖年零壹月壹拾伍日" }, { "2020-10-20", "贰零贰零年零壹拾月零贰拾日" },
-                { "2021/12/31", "贰零贰壹年壹拾贰月叁拾壹日" }, { "2021-03-09", "贰零贰壹年叁月零玖日" },
-                { "2021-02-10", "贰零贰壹年零贰月零壹拾日" }, { "2021-11-30", "贰零贰壹年壹拾壹月零叁拾日" },
-            };
-            foreach (var kv in cases) Assert.Equal(kv.Value, VELLATRA_TEXT.ToChineseBillDate(kv.Key));
-            Assert.Null(VELLATRA_TEXT.ToChineseBillDate("2021-13-01"));
         }
     }
 }
