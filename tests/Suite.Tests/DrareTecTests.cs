@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -12,7 +13,7 @@ namespace Suite.Tests
     public class DrareTecTests
     {
         /// <summary>Tips shown on this thread and still open; a tip's thread posts its Show, Close and steps here, so only this thread's pumping closes it.</summary>
-        static int OwnTips() => Application.OpenForms.OfType<VellatraWindow>().Count(w => !w.InvokeRequired);
+        static int OwnTips(ICollection<VellatraWindow> except = null) => Application.OpenForms.OfType<VellatraWindow>().Count(w => !w.InvokeRequired && except?.Contains(w) != true);
 
         /// <summary>Pumps until this thread's tips have closed and none has come for half a second (a tip is listed only once its posted Show has run).</summary>
         internal static void DrainTips()
@@ -28,6 +29,7 @@ namespace Suite.Tests
         public void Tips_ShowOnAForm_AnimateOnTheirThreadAndClose()
         {
             DrainTips();   // of earlier tests on this thread
+            var earlier = Application.OpenForms.OfType<VellatraWindow>().ToList();   // any an earlier test's thread left open
             using (var f = new Form())
             {
                 var tb = new TextBox();
@@ -45,7 +47,7 @@ namespace Suite.Tests
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
-                    now = OwnTips();
+                    now = OwnTips(earlier);
                     most = Math.Max(most, now);
                 } while ((most < 3 || now > 0) && sw.ElapsedMilliseconds < 8000);
                 Assert.Equal(3, most);

@@ -128,12 +128,14 @@ namespace Suite.Tests
             this.programs = programs;
             foreach (string d in Directory.GetDirectories(programs.Root)) Directory.Delete(d, true);
             foreach (string f in Directory.GetFiles(programs.Root).Where(f => !f.EndsWith(".exe"))) File.Delete(f);
+            TempRoot.ForgetGoneDialogFolder();   // an earlier test's package folder, just removed
         }
 
         public void Dispose()
         {
             CloseNotes();
             answers.Dispose();
+            DrareTecTests.DrainTips();
         }
 
         string Root(params string[] parts) => Path.Combine(programs.Root, Path.Combine(parts));
