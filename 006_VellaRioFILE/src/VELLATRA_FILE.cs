@@ -314,7 +314,7 @@ namespace VellaRio.FILE
         public static void LocateFile(string sPath)
         {
             // Explorer 只有 Windows 有：其他平台打开所在的文件夹
-            if (Environment.OSVersion.Platform != PlatformID.Win32NT) { OpenPath(System.IO.Path.GetDirectoryName(sPath)); return; }
+            if (!VELLATRA_SYS.IsWindows) { OpenPath(System.IO.Path.GetDirectoryName(sPath)); return; }
             // "/select," makes Explorer open the containing folder with this item highlighted.
             System.Diagnostics.Process.Start("Explorer", "/select," + sPath);
         }
@@ -324,7 +324,7 @@ namespace VellaRio.FILE
         /// </summary>
         public static void OpenPath(string sPath)
         {
-            if (Environment.OSVersion.Platform != PlatformID.Win32NT) sPath = sPath.Replace('\\', '/');
+            if (!VELLATRA_SYS.IsWindows) sPath = sPath.Replace('\\', '/');
             try { System.Diagnostics.Process.Start(sPath); }
             catch (System.ComponentModel.Win32Exception) { System.Windows.Forms.MessageBox.Show("没有能打开它的程序，它在：\r\n" + sPath, "提示"); }
         }

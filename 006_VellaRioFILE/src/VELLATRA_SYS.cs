@@ -15,9 +15,9 @@ namespace VellaRio
         const string sRunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
 
         /// <summary>
-        /// 开机启动用注册表的 Run 键，只有 Windows 有；其他平台上不做任何事
+        /// 开机启动用注册表的 Run 键、Explorer 只有 Windows 有
         /// </summary>
-        static bool IsWindows => Environment.OSVersion.Platform == PlatformID.Win32NT;
+        internal static bool IsWindows => Environment.OSVersion.Platform == PlatformID.Win32NT;
 
         /// <summary>
         /// 结束名为 sName（不带 .exe）的所有进程，并等它们退出
