@@ -81,11 +81,11 @@ namespace ELVOTRO
             bOne.Click += (s, a) => pReplace(tFind.Text, tReplace.Text, cCase.Checked, cWhole.Checked);
             bAll.Click += (s, a) =>
             {
-                int n = pAllFindNum(tFind.Text, cCase.Checked, cWhole.Checked).Count;
+                int n = pAllFindNum(tFind.Text, cCase.Checked, cWhole.Checked).Count, iDone = 0;
                 iSearchIndex = -1;
                 pFind(tFind.Text, cCase.Checked, cWhole.Checked);
-                for (int i = 0; i < n; i++) pReplace(tFind.Text, tReplace.Text, cCase.Checked, cWhole.Checked);
-                lbl.Text = "已替换 " + n + " 处";
+                for (int i = 0; i < n; i++) if (pReplace(tFind.Text, tReplace.Text, cCase.Checked, cWhole.Checked)) iDone++;
+                lbl.Text = "已替换 " + iDone + " 处";
             };
             iSearchIndex = tBox_Body.SelectionStart - 1;
             f.Show();

@@ -609,13 +609,14 @@ namespace ELVOTRO
         /// <param name="sReplaceText"></param>
         /// <param name="bCase"></param>
         /// <param name="bWhole"></param>
-        private void pReplace(string sSearchText, string sReplaceText, bool bCase, bool bWhole)
+        private bool pReplace(string sSearchText, string sReplaceText, bool bCase, bool bWhole)
         {
             bIsSelection = true; //不走SelectionChanged事件
 
-            // Replaces only when the current selection equals the search text, which is normally
-            // the selection left by pFind. The comparison is exact, even when bCase is false.
-            if (tBox_Body.SelectedText == sSearchText)
+            // Replaces only when the current selection is the search text, which is normally the
+            // selection left by pFind; case counts only with bCase, as in the search.
+            bool bMatch = string.Equals(tBox_Body.SelectedText, sSearchText, bCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase);
+            if (bMatch)
             {
                 tBox_Body.SelectedText = sReplaceText;
                 // The next search starts just past the new text. Example: replacing "ab" with
@@ -626,6 +627,7 @@ namespace ELVOTRO
             }
 
             bIsSelection = false;
+            return bMatch;
         }
         #endregion
         #region Rich格式

@@ -543,6 +543,9 @@ namespace ELVOTRO {
             InitializeComponent();
             this.Icon = ELVOTRO.Res_LOGO.LOGO;
             notifyIcon1.Icon = ELVOTRO.Res_LOGO.LOGO;
+            // Mono disables the open forms while a modal dialog runs and gives the keyboard focus back to none of
+            // them, so the shortcuts (KeyPreview) went nowhere after a save: the focus returns once enabled again.
+            EnabledChanged += (s, e) => { if (Enabled && IsHandleCreated) BeginInvoke(new Action(() => ActiveControl?.Focus())); };
         }
 
         /// <summary>
