@@ -477,15 +477,17 @@ namespace ELVOTRO
                             {
                                 //创建编辑器上下文
                                 pCreateLNContext(ieditor.Metadata.ModuleName);
-                                ieditor.Value.LNContext = lNContext;
-                                ieditor.Value.LCommon += Value_LCommon;
-                                ieditor.Value.BodyPath = sRichPath;
-                                ieditor.Value.IsView = true;
-                                var cViewer = ieditor.Value.Viewer;
+                                //查看板用插件自己的新实例，主窗口正在编辑的笔记不受影响
+                                var editor = (LNInterface.IEditor)Activator.CreateInstance(ieditor.Value.GetType());
+                                editor.LNContext = lNContext;
+                                editor.LCommon += Value_LCommon;
+                                editor.BodyPath = sRichPath;
+                                editor.IsView = true;
+                                var cViewer = editor.Viewer;
                                 cViewer.Dock = DockStyle.Fill;
                                 fbv.L_IsEditor = true;
                                 fbv.L_EditorViewer = cViewer;
-                                fbv.L_Editorx = ieditor.Value;
+                                fbv.L_Editorx = editor;
                                 fbv.Show();
                             }
                         }

@@ -368,6 +368,24 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PluginNote_Edited_KeepsItsBody_WhenAnotherIsViewedInTheBoard()
+        {
+            Install();
+            string a = NewPluginNote("A", "text A"), b = NewPluginNote("B", "text B");
+            Pick(a);
+            F<ToolStripMenuItem>("cMenu_T_Edit").PerformClick();
+            Pick(b);
+            F<ToolStripMenuItem>("查看板ToolStripMenuItem").PerformClick();
+            var board = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "Frm_BodyView");
+            Assert.Equal("text B", Field<Panel>(board, "panel_Body").Controls.OfType<TextBox>().Single().Text);
+            Assert.Equal("text A", PluginBox.Text);
+            board.Close();
+            F<ToolStripSplitButton>("toolBtn_Save").PerformButtonClick();
+            Assert.Equal("text A", Encoding.UTF8.GetString((byte[])Notebook("SELECT RICHBODY FROM MAIN WHERE GUID='" + a + "'").Rows[0][0]));
+            Assert.Equal("text A", PluginBox.Text);
+        }
+
+        [Fact]
         public void PluginNote_ShowsInItsHistory()
         {
             Install();
