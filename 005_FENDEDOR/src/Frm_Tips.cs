@@ -32,10 +32,10 @@ namespace FENDEDOR
             BackColor = l_BackColor;
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Controls.Add(new Label() { AutoSize = true, Text = l_Msg, ForeColor = l_ForeColor, Font = new Font("微软雅黑", 12f), Padding = new Padding(14, 8, 8, 8) });
             Controls.Add(new Panel() { Dock = DockStyle.Left, Width = 6, BackColor = l_BackColor_Bar });
+            Controls.Add(new Label() { AutoSize = true, Text = l_Msg, ForeColor = l_ForeColor, Font = new Font("微软雅黑", 12f), Padding = new Padding(14, 8, 8, 8) });
             timer.Interval = Math.Max(1, l_Time_In + l_Time_Stay);
-            timer.Tick += (s, e) => { timer.Dispose(); Close(); };
+            timer.Tick += (s, e) => { timer.Dispose(); Dispose(); };   //Mono 在模式对话框为活动窗口时不理会 Close：关闭即释放
         }
 
         static Color pGetBarColor(TipsType tipsType)

@@ -56,7 +56,8 @@ namespace DrareTec
         public new Size Size { get { return sSize; } set { sSize = value; pPost(() => base.Size = value); } }
         public byte Alpha { get { return bAlpha; } set { bAlpha = value; pPost(() => Opacity = value / 255.0); } }
         public new void Show() { pPost(() => base.Show()); }
-        public new void Close() { pPost(() => base.Close()); }
+        //Mono 在模式对话框为活动窗口时不理会别的窗体的关闭，提示会一直留着：关闭即释放窗口
+        public new void Close() { pPost(Dispose); }
 
         /// <summary>
         /// 在界面线程执行；窗口已关闭或界面线程已结束时什么也不做

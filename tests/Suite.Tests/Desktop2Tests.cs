@@ -193,7 +193,7 @@ namespace Suite.Tests
             }
         }
 
-        static void Xdotool(string args)
+        internal static void Xdotool(string args)
         {
             Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
         }

@@ -54,5 +54,36 @@ namespace Suite.Tests
                 Assert.Equal(0, now);
             }
         }
+
+        [Fact]
+        public void Tip_ShownOnADialog_ClosesAfterItsTimeWhileTheDialogIsActive()
+        {
+            DrainTips();
+            var earlier = Application.OpenForms.OfType<VellatraWindow>().ToList();
+            bool active = false;
+            int most = 0, left = -1;
+            using (var d = new Form())
+            {
+                var btn = new Button();
+                d.Controls.Add(btn);
+                d.Shown += (s, e) =>
+                {
+                    Desktop2Tests.Xdotool("windowfocus " + d.Handle);   // the focus a window manager gives the dialog: Mono's active form
+                    LTipSimple.Show(btn, "未选择任何项！", LTipMsg.Error);
+                    for (var sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 3000; Thread.Sleep(10))
+                    {
+                        Application.DoEvents();
+                        most = Math.Max(most, OwnTips(earlier));
+                    }
+                    active = Form.ActiveForm == d;
+                    left = OwnTips(earlier);
+                    d.Close();
+                };
+                d.ShowDialog();
+            }
+            Assert.True(active);
+            Assert.Equal(1, most);
+            Assert.Equal(0, left);
+        }
     }
 }
