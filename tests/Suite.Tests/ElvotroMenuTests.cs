@@ -268,6 +268,33 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ReplaceAll_IgnoresCaseUnlessAsked()
+        {
+            Draft("apple Apple apple");
+            Click("正文替换ToolStripMenuItem");
+            Control pnl = Application.OpenForms.Cast<Form>().Last(x => x.Owner == Main).Controls[0];
+            var boxes = pnl.Controls.OfType<TextBox>().ToList();
+            boxes[0].Text = "apple";
+            boxes[1].Text = "pear";
+            pnl.Controls.OfType<Button>().Single(b => b.Text == "全部替换").PerformClick();
+            Assert.Equal("pear pear pear", Body.Text);
+            Assert.Equal("已替换 3 处", pnl.Controls.OfType<Label>().Single().Text);
+            pnl.FindForm().Close();
+        }
+
+        [Fact]
+        public void Shortcuts_TypedOnTheKeyboard_StillReachTheWindowAfterASave()
+        {
+            Draft("typed");
+            // keys sent to the main window on the X display, as a user types them
+            Action<string> type = k => { Desktop2Tests.Xdotool("key --window " + Main.Handle + " " + k); JalraZoTests.WaitFor(() => false, 1); };
+            type("ctrl+s");
+            Assert.False(Editing);
+            type("F4");
+            Assert.True(Editing);
+        }
+
+        [Fact]
         public void DonateAndFeedback_OpenTheSoftwareDialogs()
         {
             Click("捐赠ToolStripMenuItem");
