@@ -360,13 +360,17 @@ namespace ELVOTRO
             lsFT_ForeColor.Clear();
             lsFT_BackColor.Clear();
             cbBox_TextStyle.Items.Clear();
+            int iHeight = cbBox_TextStyle.Font.Height + 2;
             foreach (DataRow dr in dtFontTemplate.Rows)
             {
                 lsFT_Font.Add((Font)fc.ConvertFromInvariantString(dr["FONT"].DBToString()));
                 lsFT_ForeColor.Add((Color)cc.ConvertFromInvariantString(dr["FORECOLOR"].DBToString()));
                 lsFT_BackColor.Add((Color)cc.ConvertFromInvariantString(dr["BACKCOLOR"].DBToString()));
                 cbBox_TextStyle.Items.Add(dr["NAME"].DBToString());
+                iHeight = Math.Max(iHeight, TextRenderer.MeasureText(dr["NAME"].DBToString(), lsFT_Font[lsFT_Font.Count - 1]).Height);
             }
+            // 下拉列表按 ItemHeight × 项数定高：取最高一项的高度，各模板才都显示得出
+            cbBox_TextStyle.ItemHeight = iHeight;
             bIsSelection = false;
         }
 

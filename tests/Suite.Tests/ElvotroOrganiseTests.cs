@@ -235,6 +235,21 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void FontTemplateDropDown_HoldsEveryTemplate_TheOneJustAddedToo()
+        {
+            On("Frm_ColorMgr", f => { ((dynamic)f).L_Font = new Font("微软雅黑", 20); C<TextBox>(f, "tBox_Name").Text = "大"; Ok(f); });
+            On("Frm_Mgr", f => { Tool(f, "tBtn_Add"); f.Close(); });
+            Menu("字体模板设置ToolStripMenuItem");
+            app.F<ToolStripButton>("toolBtn_Add").PerformClick();
+            app.F<ToolStripComboBox>("tcbox_Editor").SelectedIndex = 1;     // answered Yes: rich text
+            var styles = app.F<ComboBox>("cbBox_TextStyle");
+            styles.DroppedDown = true;
+            var list = C<Control>(styles, "listbox_ctrl");                   // Mono's drop-down list
+            Assert.True(list.ClientSize.Height >= Enumerable.Range(0, styles.Items.Count).Sum(styles.GetItemHeight));
+            styles.DroppedDown = false;
+        }
+
+        [Fact]
         public void FontAndHighlightColours_AddDeleteAndRestoreDefaults()
         {
             On("Frm_ColorMgr", f => { ((dynamic)f).L_ForeColor = Color.Blue; C<TextBox>(f, "tBox_Name").Text = "蓝"; Ok(f); });
