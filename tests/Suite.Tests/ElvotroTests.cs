@@ -56,7 +56,9 @@ namespace Suite.Tests
                 timer.Tick += (s, e) =>
                 {
                     var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !busy.Contains(x));
-                    if (f == null || f.DialogResult != DialogResult.None) return;
+                    // a form is answered once its Load has returned: a dialog its Load shows (Frm_Msg's progress dialog) leaves
+                    // OpenForms on closing while Mono still runs ticks and posted calls in its loop, before the form has its content
+                    if (f == null || f.DialogResult != DialogResult.None || !(bool)typeof(Form).GetField("is_loaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)) return;
                     Action answer = null;
                     if (On.TryGetValue(f.GetType().FullName, out var on)) answer = () => on(f);
                     else switch (f.GetType().Name)
