@@ -73,14 +73,18 @@ namespace ELVOTRO
             pnl.Controls.AddRange(new Control[] { tFind, tReplace, cCase, cWhole, bNext, bOne, bAll, lbl });
             f.Controls.Add(pnl);
             f.AcceptButton = bNext;
+            //查找内容为空时不查找（空串处处都算匹配）
+            Func<bool> fEmpty = () => { if (tFind.Text != "") return false; LTipSimple.Show(tFind, "查找内容为空！", LTipMsg.Warn); return true; };
             bNext.Click += (s, a) =>
             {
+                if (fEmpty()) return;
                 pFind(tFind.Text, cCase.Checked, cWhole.Checked);
                 lbl.Text = iSearchIndex < 0 ? "未找到" : "共 " + pAllFindNum(tFind.Text, cCase.Checked, cWhole.Checked).Count + " 处";
             };
-            bOne.Click += (s, a) => pReplace(tFind.Text, tReplace.Text, cCase.Checked, cWhole.Checked);
+            bOne.Click += (s, a) => { if (!fEmpty()) pReplace(tFind.Text, tReplace.Text, cCase.Checked, cWhole.Checked); };
             bAll.Click += (s, a) =>
             {
+                if (fEmpty()) return;
                 int n = pAllFindNum(tFind.Text, cCase.Checked, cWhole.Checked).Count, iDone = 0;
                 iSearchIndex = -1;
                 pFind(tFind.Text, cCase.Checked, cWhole.Checked);
@@ -88,6 +92,8 @@ namespace ELVOTRO
                 lbl.Text = "已替换 " + iDone + " 处";
             };
             iSearchIndex = tBox_Body.SelectionStart - 1;
+            //窗口关闭后键盘焦点回到正文（Mono 下点击正文不会把焦点取回）
+            f.FormClosed += (s, a) => tBox_Body.Focus();
             f.Show();
             VELLATRA_FORM.SetHintText(tFind.Handle, "查找内容");
             VELLATRA_FORM.SetHintText(tReplace.Handle, "替换为");

@@ -385,7 +385,15 @@ namespace ELVOTRO
             frmh.sPathDBP = sUserSqliteP;
             frmh.sGUID = L_Func.DBToString(dtGuid.Rows[0]["GUID"]);
             frmh.sPathRoot = sPathRoot;
-            frmh.L_Editors = Editors;
+            //修改历史用插件自己的新实例，主窗口正在编辑的笔记不受影响
+            var lsHisEditors = new List<Lazy<IEditor, IModuleAttribute>>();
+            foreach (var it in Editors)
+            {
+                IEditor editor = it.Value, hisEditor = (IEditor)Activator.CreateInstance(editor.GetType());
+                hisEditor.LNContext = editor.LNContext;
+                lsHisEditors.Add(new Lazy<IEditor, IModuleAttribute>(() => hisEditor, it.Metadata));
+            }
+            frmh.L_Editors = lsHisEditors;
             frmh.L_lsEditorsModulelName = lsEditorsModulelName;
             frmh.ShowDialog();
         }

@@ -409,6 +409,24 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void PluginNote_KeepsItsBody_AfterAnOldVersionIsShownInItsHistory()
+        {
+            Install();
+            string guid = NewPluginNote("p1", "old");
+            Pick(guid);
+            F<ToolStripMenuItem>("cMenu_T_Edit").PerformClick();
+            PluginBox.Text = "new";
+            F<ToolStripSplitButton>("toolBtn_Save").PerformButtonClick();
+            answers.On["Frm_EditHistory"] = f => Field<ListBox>(f, "listBox1").SelectedIndex = Field<DataTable>(f, "dtEdit").Rows.Cast<DataRow>().ToList().FindIndex(r => Encoding.UTF8.GetString((byte[])r["RICHBODY"]) == "old");
+            F<ToolStripMenuItem>("cMenu_T_His").PerformClick();
+            Assert.Equal("new", PluginBox.Text);
+            F<ToolStripMenuItem>("cMenu_T_Edit").PerformClick();
+            PluginBox.AppendText(" line");
+            F<ToolStripSplitButton>("toolBtn_Save").PerformButtonClick();
+            Assert.Equal("new line", Encoding.UTF8.GetString((byte[])Notebook("SELECT RICHBODY FROM MAIN WHERE GUID='" + guid + "'").Rows[0][0]));
+        }
+
+        [Fact]
         public void TheEditorCombo_ConvertsTextToThePlugin_AndBack()
         {
             Install();

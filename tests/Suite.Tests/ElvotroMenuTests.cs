@@ -295,6 +295,25 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void FindWindow_RefusesAnEmptySearch_AndGivesTheKeysBackToTheBodyWhenClosed()
+        {
+            Draft("apple Apple", 3);
+            Click("正文替换ToolStripMenuItem");
+            Form f = Application.OpenForms.Cast<Form>().Last(x => x.Owner == Main);
+            foreach (var b in f.Controls[0].Controls.OfType<Button>()) b.PerformClick();
+            Assert.Equal("apple Apple", Body.Text);
+            Assert.True(f.Visible);
+            // the X focus as a window manager moves it: to the find window, then back to the main window once it is closed
+            Desktop2Tests.Xdotool("windowfocus " + f.Handle);
+            JalraZoTests.WaitFor(() => false, 1);
+            f.Close();
+            Desktop2Tests.Xdotool("windowfocus " + Main.Handle);
+            Desktop2Tests.Xdotool("key --window " + Main.Handle + " x");
+            JalraZoTests.WaitFor(() => Body.Text != "apple Apple", 2);
+            Assert.Equal("appxle Apple", Body.Text);
+        }
+
+        [Fact]
         public void DonateAndFeedback_OpenTheSoftwareDialogs()
         {
             Click("捐赠ToolStripMenuItem");
