@@ -385,8 +385,8 @@ namespace Suite.Tests
             Assert.Equal("text A", PluginBox.Text);
         }
 
-        [Fact]
-        public void PluginNote_ShowsInItsHistory()
+        /// <summary>A plug-in note saved as "old", then edited and saved as "new": two rows in its history.</summary>
+        string PluginNoteSavedTwice()
         {
             Install();
             string guid = NewPluginNote("p1", "old");
@@ -394,6 +394,13 @@ namespace Suite.Tests
             F<ToolStripMenuItem>("cMenu_T_Edit").PerformClick();
             PluginBox.Text = "new";
             F<ToolStripSplitButton>("toolBtn_Save").PerformButtonClick();
+            return guid;
+        }
+
+        [Fact]
+        public void PluginNote_ShowsInItsHistory()
+        {
+            PluginNoteSavedTwice();
             var shown = new List<string>();
             answers.On["Frm_EditHistory"] = f =>
             {
@@ -411,12 +418,7 @@ namespace Suite.Tests
         [Fact]
         public void PluginNote_KeepsItsBody_AfterAnOldVersionIsShownInItsHistory()
         {
-            Install();
-            string guid = NewPluginNote("p1", "old");
-            Pick(guid);
-            F<ToolStripMenuItem>("cMenu_T_Edit").PerformClick();
-            PluginBox.Text = "new";
-            F<ToolStripSplitButton>("toolBtn_Save").PerformButtonClick();
+            string guid = PluginNoteSavedTwice();
             answers.On["Frm_EditHistory"] = f => Field<ListBox>(f, "listBox1").SelectedIndex = Field<DataTable>(f, "dtEdit").Rows.Cast<DataRow>().ToList().FindIndex(r => Encoding.UTF8.GetString((byte[])r["RICHBODY"]) == "old");
             F<ToolStripMenuItem>("cMenu_T_His").PerformClick();
             Assert.Equal("new", PluginBox.Text);
