@@ -155,14 +155,16 @@ namespace ELVOTRO
                                     + "\r\n标题：" + this.tBox_Title.Text + "\r\n正文：\r\n";
                 this.tBox_Body.SelectedText = sAddText;
                 string sR = L_Func.DBToString(dtEdit.Rows[this.listBox1.SelectedIndex]["RICHTYPE"]);
-                // Only RICHTYPE "0" is written as UTF-8 text. Every other value goes to the RTF
-                // branch.
+                // Only RICHTYPE "0" is written as UTF-8 text. A version shown in a plug-in editor
+                // is written as its stored file. Every other value goes to the RTF branch.
                 if (sR == "0") //纯文本
                 {
                     StreamWriter sw = new StreamWriter(sPathExport + ".txt", false, Encoding.UTF8);
                     sw.Write(tBox_Body.Text);
                     sw.Close();
                 }
+                else if (iEditorIndex > 1) //第三方
+                { VELLATRA_FILE.BytesToFile(dtEdit.Rows[this.listBox1.SelectedIndex]["RICHBODY"] as byte[], sPathExport + L_Func.DBToString(dtEdit.Rows[this.listBox1.SelectedIndex]["SUFFIX"])); }
                 else //富文本
                 { tBox_Body.SaveFile(sPathExport + ".rtf"); } 
          

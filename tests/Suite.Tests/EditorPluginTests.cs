@@ -402,6 +402,8 @@ namespace Suite.Tests
         {
             PluginNoteSavedTwice();
             var shown = new List<string>();
+            string dir = Root("out");
+            Directory.CreateDirectory(dir);
             answers.On["Frm_EditHistory"] = f =>
             {
                 var list = Field<ListBox>(f, "listBox1");
@@ -410,9 +412,13 @@ namespace Suite.Tests
                     list.SelectedIndex = i;
                     shown.Add(Field<Panel>(f, "panel_Body").Controls.OfType<TextBox>().Single().Text);
                 }
+                // the version shown last is exported as the plug-in's own file
+                Field<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = dir;
+                Field<ToolStripButton>(f, "tBtn_Output").PerformClick();
             };
             F<ToolStripMenuItem>("cMenu_T_His").PerformClick();
             Assert.Equal(new[] { "old", "new" }, shown.OrderBy(s => s == "new"));
+            Assert.Equal(shown.Last(), File.ReadAllText(Directory.GetFiles(dir, "*.ltxt").Single()));
         }
 
         [Fact]
