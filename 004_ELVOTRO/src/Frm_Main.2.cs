@@ -225,6 +225,7 @@ namespace ELVOTRO
 
                                     it.Value.LNContext = lNContext;
                                     //绑定事件
+                                    it.Value.LCommon -= Value_LCommon;
                                     it.Value.LCommon += Value_LCommon;
                                     //保存源文件
                                     if (!Directory.Exists(sPathRichBody))
@@ -370,7 +371,7 @@ namespace ELVOTRO
                 string sPathResult = "";
                 bool bDel = false;
                 #region 数据源
-                if (普通附件ToolStripMenuItem.Checked == true)
+                if (L_Func.DBToString(drR[0]["LTYPE"]) == "1")
                 {
                     // Ordinary attachments live on disk as files named only by their GUID, under
                     // ATTACH\<folder name>. Embedded ones are stored in the LFILE column.

@@ -192,6 +192,9 @@ namespace Suite.Tests
 
             Edit(note);
             Menu("嵌入附件ToolStripMenuItem");   // answered Yes: convert
+            PickIn(Attachments, a);
+            Menu("cMenu_A_Open");   // still a file until the save
+            Assert.Equal("a.txt file", File.ReadAllText(Opened()));
             Save();
             Assert.Equal(new object[] { "0", System.Text.Encoding.UTF8.GetBytes("a.txt file"), "0", false }, stored());
 
