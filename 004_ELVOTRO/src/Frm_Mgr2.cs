@@ -192,10 +192,10 @@ namespace ELVOTRO {
         private void tBtn_Down_Click(object sender, EventArgs e) {
             // The last row is excluded, and the selection moves one row down after the handler
             // runs.
-            if (lBox_List.SelectedIndex < lBox_List.Items.Count - 1) {
+            if (lBox_List.SelectedIndex > -1 && lBox_List.SelectedIndex < lBox_List.Items.Count - 1) {
                 int idx = lBox_List.SelectedIndex;
-                if (L_Up != null)
-                    L_Up(this, new L_EventArgs(idx));
+                if (L_Down != null)
+                    L_Down(this, new L_EventArgs(idx));
                 lBox_List.SelectedIndex = idx + 1;
             }
         }
