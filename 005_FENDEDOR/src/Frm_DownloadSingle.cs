@@ -29,6 +29,7 @@ namespace FENDEDOR
         {
             InitializeComponent();
             L_Win32.CloseButtonDisabled(this.Handle);
+            this.LD_Interval = 30000;
         }
         /// <summary>
         /// 构造函数
