@@ -622,6 +622,10 @@ namespace FENDEDOR
                     break;
                 }
             }
+            if (_ClickedGuid == sGuid && !panel_List.Controls.Cast<LListBoxCell>().Any(c => (string)c.L_Argument == sGuid))
+            {
+                _ClickedGuid = "";
+            }
             l_ScrollBar.L_DocSize = panel_List.Controls.Count * 50;
             //删除项之后判断是否需要调整滚动条位置
             if (panel_List.Controls.Count * 50 <= panel_List.Height)
