@@ -681,17 +681,18 @@ namespace FENDEDOR
         /// <summary>
         /// 是否可见分页栏
         /// </summary>
+        bool? l_Page_Visiable = null;
         public bool L_Page_Visiable
         {
             get
             {
-                // Control.Visible reads false while this control or any parent is not shown, so
-                // until the control is displayed the paged branches elsewhere are skipped even
-                // when the bar has been set visible.
-                return this.toolStrip1.Visible;
+                // Returns the value last assigned. Until one is assigned it reads Control.Visible,
+                // which is false while this control or any parent is not shown.
+                return l_Page_Visiable ?? this.toolStrip1.Visible;
             }
             set
             {
+                this.l_Page_Visiable = value;
                 this.toolStrip1.Visible = value;
             }
         }
