@@ -11,12 +11,22 @@ namespace FENDEDOR
         private System.Windows.Forms.PictureBox pBox_OK;
         private VELLATRA_TrackBar vellaTra_TrackBar1;
 
+        private Color _L_BackColor = Color.Black;
         [Category("FENDEDOR")]
         [Description("背景色")]
-        public Color L_BackColor { get; set; } = Color.Black;
+        public Color L_BackColor
+        {
+            get { return _L_BackColor; }
+            set { _L_BackColor = value; this.BackColor = value; lbl_Msg.BackColor = value; pBox_OK.BackColor = value; }
+        }
+        private Color _L_ForeColor = Color.White;
         [Category("FENDEDOR")]
         [Description("字体颜色")]
-        public Color L_ForeColor { get; set; } = Color.White;
+        public Color L_ForeColor
+        {
+            get { return _L_ForeColor; }
+            set { _L_ForeColor = value; this.ForeColor = value; pDraw(); }
+        }
 
         [Category("FENDEDOR")]
         [Description("透明度值\r\n围：0~100")]
@@ -25,9 +35,14 @@ namespace FENDEDOR
             get { return vellaTra_TrackBar1.L_Value; }
             set { vellaTra_TrackBar1.L_Value = value; lbl_Msg.Text = "当前透明度：" + vellaTra_TrackBar1.L_Value.ToString() + "%"; }
         }
+        private int _L_Mininum = 10;
         [Category("FENDEDOR")]
         [Description("最小透明度值\r\n默认：10")]
-        public int L_Mininum { get; set; } = 10;
+        public int L_Mininum
+        {
+            get { return _L_Mininum; }
+            set { _L_Mininum = value; vellaTra_TrackBar1.L_Minimum = value; }
+        }
         public delegate void L_ValueChangedEventHandler(object sender, L_DoEventArgs e);
         public event L_ValueChangedEventHandler L_ValueChanged;
         public delegate void L_ClosedEventHandler(object sender, L_DoEventArgs e);
