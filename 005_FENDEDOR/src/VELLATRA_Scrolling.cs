@@ -282,7 +282,7 @@ namespace FENDEDOR
         /// </summary>
         private void VELLATRA_Scrolling_Load(object sender, EventArgs e)
         {
-            this.label1.Location = new Point(this.Left, 0);
+            this.label1.Location = new Point(0, 0);
             this.timer1.Start();
         }
 
@@ -304,46 +304,46 @@ namespace FENDEDOR
                         // Once the label's right edge passes the limit, it is placed back at the
                         // opposite side to start another pass. The step that crosses the limit is
                         // still taken, so the label can overshoot by up to LU_Shift - 1 pixels.
-                        if (label1.Right >= this.Left)
+                        if (label1.Right >= 0)
                         {
                             label1.Left -= this.LU_Shift;
                         }
                         else
                         {
-                            label1.Left = this.Right;
+                            label1.Left = this.Width;
                         }
                     }
                     else if (LU_Type2 == 1)//从左向右
                     {
-                        if (label1.Left <= this.Right)
+                        if (label1.Left <= this.Width)
                         {
                             label1.Left += this.LU_Shift;
                         }
                         else
                         {
-                            label1.Left = this.Left - label1.Width;
+                            label1.Left = 0 - label1.Width;
                         }
                     }
                     else if (LU_Type2 == 2)//从下向上
                     {
-                        if (label1.Bottom >= this.Top)
+                        if (label1.Bottom >= 0)
                         {
                             label1.Top -= this.LU_Shift;
                         }
                         else
                         {
-                            label1.Top = this.Bottom;
+                            label1.Top = this.Height;
                         }
                     }
                     else if (LU_Type2 == 3)//从上向下
                     {
-                        if (label1.Top <= this.Bottom)
+                        if (label1.Top <= this.Height)
                         {
                             label1.Top += this.LU_Shift;
                         }
                         else
                         {
-                            label1.Top = this.Top - label1.Height;
+                            label1.Top = 0 - label1.Height;
                         }
                     }
                 }
@@ -365,7 +365,7 @@ namespace FENDEDOR
                                 // step before it can pass the edge by up to LU_Shift - 1 pixels;
                                 // for example, from 5 with shift 3 the position goes 5, 2, -1,
                                 // then flips.
-                                if (label1.Left > this.Left)
+                                if (label1.Left > 0)
                                 {
                                     label1.Left -= this.LU_Shift;
                                 }
@@ -376,7 +376,7 @@ namespace FENDEDOR
                             }
                             else if (iVector == 1)
                             {
-                                if (label1.Right < this.Right)
+                                if (label1.Right < this.Width)
                                 {
                                     label1.Left += this.LU_Shift;
                                 }
@@ -398,7 +398,7 @@ namespace FENDEDOR
                             {
                                 if (iVector == 0)
                                 {
-                                    if (label1.Right > this.Right)
+                                    if (label1.Right > this.Width)
                                     {
                                         label1.Left -= this.LU_Shift;
                                     }
@@ -409,7 +409,7 @@ namespace FENDEDOR
                                 }
                                 else if (iVector == 1)
                                 {
-                                    if (label1.Left < this.Left)
+                                    if (label1.Left < 0)
                                     {
                                         label1.Left += this.LU_Shift;
                                     }
@@ -429,7 +429,7 @@ namespace FENDEDOR
                         {
                             if (iVector == 0)
                             {
-                                if (label1.Top > this.Top)
+                                if (label1.Top > 0)
                                 {
                                     label1.Top -= this.LU_Shift;
                                 }
@@ -440,7 +440,7 @@ namespace FENDEDOR
                             }
                             else if (iVector == 1)
                             {
-                                if (label1.Bottom < this.Bottom)
+                                if (label1.Bottom < this.Height)
                                 {
                                     label1.Top += this.LU_Shift;
                                 }
@@ -462,7 +462,7 @@ namespace FENDEDOR
                             {
                                 if (iVector == 0)
                                 {
-                                    if (label1.Bottom > this.Bottom)
+                                    if (label1.Bottom > this.Height)
                                     {
                                         label1.Top -= this.LU_Shift;
                                     }
@@ -473,7 +473,7 @@ namespace FENDEDOR
                                 }
                                 else if (iVector == 1)
                                 {
-                                    if (label1.Top < this.Top)
+                                    if (label1.Top < 0)
                                     {
                                         label1.Top += this.LU_Shift;
                                     }
@@ -495,7 +495,7 @@ namespace FENDEDOR
         /// </summary>
         private void VELLATRA_Scrolling_Resize(object sender, EventArgs e)
         {
-            this.label1.Location = new Point(this.Left, 0);
+            this.label1.Location = new Point(0, 0);
         }
     }
 }
