@@ -94,9 +94,10 @@ namespace VellaRio.FILE
 
             string sNameWithoutExtension = "";
             for (int i = 0; i < arrSplitFile.Length - 1; i++) { sNameWithoutExtension += arrSplitFile[i] + "."; }
-            // This removes the final dot. A name with no dot leaves this string empty, and
-            // Substring is then called with a length of -1.
-            sNameWithoutExtension = sNameWithoutExtension.Substring(0, sNameWithoutExtension.Length-1);
+            // This removes the final dot. A name with no dot leaves this string empty, and it
+            // is then left as it is.
+            if (sNameWithoutExtension.Length > 0)
+                sNameWithoutExtension = sNameWithoutExtension.Substring(0, sNameWithoutExtension.Length-1);
 
             string sFilePath_Finnal = sFilePath;
             string sExtension_Finnal = sExtension;
@@ -123,7 +124,7 @@ namespace VellaRio.FILE
         public static string SplitFile(string strFlag, int intFlag, string strPath, string strFile, bool bName)
         {
             string strFileNameWithoutExtension = Path2(strFile, 1);
-            int size = 0;
+            long size = 0;
             switch (strFlag)
             {
                 case "Byte":
@@ -136,7 +137,7 @@ namespace VellaRio.FILE
                     size = intFlag * 1024 * 1024;
                     break;
                 case "GB":
-                    size = intFlag * 1024 * 1024 * 1024;
+                    size = (long)intFlag * 1024 * 1024 * 1024;
                     break;
             }
             FileStream fs = new FileStream(strFile, FileMode.Open);
@@ -162,8 +163,14 @@ namespace VellaRio.FILE
                 // Each pass reads the next size bytes from the same reader, so the parts are
                 // consecutive slices of the source. The last read returns only the bytes that are
                 // left.
-                buffer = r.ReadBytes(size);
-                w.Write(buffer);
+                long remaining = size;
+                while (remaining > 0)
+                {
+                    buffer = r.ReadBytes((int)Math.Min(remaining, 1024 * 1024));
+                    if (buffer.Length == 0) break;
+                    w.Write(buffer);
+                    remaining -= buffer.Length;
+                }
                 w.Close();
                 fs2.Close();
             }
@@ -198,22 +205,22 @@ namespace VellaRio.FILE
                 string[] strFirstPath = strFile[0].Split(new char[] { '\\' });
                 string[] strFirstName = strFirstPath[strFirstPath.Length - 1].Split(new char[] { '.' });
                 string sFirstName = "";
-                // This drops the last two dot-separated pieces (part number and extension) and
-                // joins the rest with no dots. For example, "a.b.000001.txt" becomes "ab". No
-                // folder is added, so the result is relative to the current directory.
+                // This drops the part number and keeps the dots and the extension. For example,
+                // "a.b.000001.txt" becomes "a.b.txt". The result is placed in the folder of the
+                // first part.
                 for (int i = 0; i < strFirstName.Length - 2; i++)
                 {
-                    sFirstName += strFirstName[i];
+                    sFirstName += strFirstName[i] + ".";
                 }
-                strNewFileName = sFirstName;
+                strNewFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(strFile[0]), sFirstName + strFirstName[strFirstName.Length - 1]);
             }
             else
             {
                 strNewFileName = sPath + "\\" + sName;
             }
             FileStream fs = null;
-            // Append mode adds to any existing file with this name instead of replacing it.
-            fs = new FileStream(strNewFileName, FileMode.Append);
+            // Create mode replaces any existing file with this name.
+            fs = new FileStream(strNewFileName, FileMode.Create);
             BinaryWriter w = new BinaryWriter(fs);
             FileStream fr = null;
             BinaryReader r = null;
