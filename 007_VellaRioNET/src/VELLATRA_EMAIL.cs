@@ -198,8 +198,8 @@ namespace VellaRio.NET
                 {
                     string[] folderParts = folder.FolderName.Split(new[] { folderSeparator });
                     string tmp = "";
-                    // Any folder whose path contains an inbox segment is selected and fetched, so
-                    // a listing can gather messages from several folders.
+                    // The first folder whose path contains an inbox segment has the inbox selected
+                    // and fetched, once; later reads and deletes by UID work in that folder.
                     if (folderParts.Contains("INBOX") || folderParts.Contains("inbox") || folderParts.Contains("Inbox"))
                     {
                         if (folderParts.Contains("INBOX"))
@@ -230,9 +230,8 @@ namespace VellaRio.NET
                                 },
                                 new EventHandler<EventArgs<IMAP_r_u>>(pImap_Fetch_Inbox_All_List)
                                 );
-                        // The filter runs after each matching folder's fetch, over everything
-                        // collected so far. The match is case sensitive and uses a substring, so
-                        // filter "ab" keeps the subject "xaby".
+                        // The filter runs after the fetch. The match is case sensitive and uses a
+                        // substring, so filter "ab" keeps the subject "xaby".
                         if (!string.IsNullOrEmpty(FilterString))
                         {
                             List<string> lsTitle = new List<string>();
@@ -247,6 +246,7 @@ namespace VellaRio.NET
                             }
                             LE_MailList = new EMailList(lsTitle, lsUID);
                         }
+                        break;
                     }
                 }
                 return "";

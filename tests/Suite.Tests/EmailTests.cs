@@ -135,14 +135,25 @@ namespace Suite.Tests
         {
             string tag = NewTag();
             var box = Mailbox(EncryptionMethod.TLS);
-            Send(box, tag + "1");
-            Send(box, tag + "2");
-            WaitListed(box, tag, 2);
-            int n = box.LE_MailList.lsTitle.IndexOf(tag + "1");
-            Ok(box.DeleteMail_Uid(box.LE_MailList.lsUID[n]));
-            Assert.Equal("非法uid", box.DeleteMail_Uid(-1));
-            WaitListed(box, tag, 1);
-            Assert.Equal(tag + "2", box.LE_MailList.lsTitle[0]);
+            // a folder under the inbox, as other mail programs make: the inbox is still listed once
+            using (var imap = new MailKit.Net.Imap.ImapClient())
+            {
+                imap.Connect(Host, ImapPort, MailKit.Security.SecureSocketOptions.None);
+                imap.Authenticate(User, Psw);
+                var sub = imap.Inbox.Create("Sub", true);
+                try
+                {
+                    Send(box, tag + "1");
+                    Send(box, tag + "2");
+                    WaitListed(box, tag, 2);
+                    int n = box.LE_MailList.lsTitle.IndexOf(tag + "1");
+                    Ok(box.DeleteMail_Uid(box.LE_MailList.lsUID[n]));
+                    Assert.Equal("非法uid", box.DeleteMail_Uid(-1));
+                    WaitListed(box, tag, 1);
+                    Assert.Equal(tag + "2", box.LE_MailList.lsTitle[0]);
+                }
+                finally { sub.Delete(); }
+            }
             Clear(box, tag);
         }
 
