@@ -290,38 +290,44 @@ namespace VellaRio.SQL
         /// <returns>null为正常，否则为错误描述</returns>
         public static string ExecSql(ArrayList alSQL)
         {
-            // The open and BeginTransaction calls sit outside any try, so a bad connection string
-            // throws to the caller instead of returning a message.
-            using (SQLiteConnection cn = new SQLiteConnection(sConnection))
+            // A connection that cannot be opened is returned as a message, as in ExecSql(string).
+            try
             {
-                if (cn.State != ConnectionState.Open) cn.Open();
-                SQLiteTransaction ts = cn.BeginTransaction();
-                try
+                using (SQLiteConnection cn = new SQLiteConnection(sConnection))
                 {
-                    // The command never has ts assigned to its Transaction property. It relies on
-                    // SQLite running statements on this connection inside the open transaction.
-                    SQLiteCommand cmd = new SQLiteCommand(cn);
-                    cmd.CommandType = CommandType.Text;
-                    // Every element must be a string; any other element throws
-                    // InvalidCastException, which rolls back all statements already run.
-                    foreach (string s in alSQL)
+                    if (cn.State != ConnectionState.Open) cn.Open();
+                    SQLiteTransaction ts = cn.BeginTransaction();
+                    try
                     {
-                        cmd.CommandText = s;
-                        cmd.ExecuteNonQuery();
+                        // The command never has ts assigned to its Transaction property. It relies on
+                        // SQLite running statements on this connection inside the open transaction.
+                        SQLiteCommand cmd = new SQLiteCommand(cn);
+                        cmd.CommandType = CommandType.Text;
+                        // Every element must be a string; any other element throws
+                        // InvalidCastException, which rolls back all statements already run.
+                        foreach (string s in alSQL)
+                        {
+                            cmd.CommandText = s;
+                            cmd.ExecuteNonQuery();
+                        }
+                        // An empty list commits an empty transaction and returns null.
+                        ts.Commit();
+                        return null;
                     }
-                    // An empty list commits an empty transaction and returns null.
-                    ts.Commit();
-                    return null;
+                    catch (Exception ex)
+                    {
+                        ts.Rollback();
+                        return ex.Message;
+                    }
+                    finally
+                    {
+                        ts.Dispose();
+                    }
                 }
-                catch (Exception ex)
-                {
-                    ts.Rollback();
-                    return ex.Message;
-                }
-                finally
-                {
-                    ts.Dispose();
-                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
             }
         }
 
@@ -350,11 +356,11 @@ namespace VellaRio.SQL
                         {
 
                             cmd.CommandText = cp.cSql;
+                            cmd.Parameters.Clear();
                             for (int i = 0; i < cp.cParaName.Count; i++)
                             {
-                                // Parameters are never cleared between statements, so those from
-                                // earlier statements stay on the command; a repeated name or an
-                                // unused leftover may make later statements fail.
+                                // Parameters are cleared before each statement, so values from
+                                // earlier statements do not stay on the command.
                                 cmd.Parameters.AddWithValue(cp.cParaName[i], cp.cParaValue[i]);
                             }
                             cmd.ExecuteNonQuery();
@@ -485,8 +491,9 @@ namespace VellaRio.SQL
             SQLiteConnection cn = new SQLiteConnection(sConnection);
             try
             {
-                // A newly built connection is never opened, so this always returns false and does
-                // not reflect any database state.
+                // The connection is opened to check that the database can be reached, and is
+                // released afterwards.
+                cn.Open();
                 if (cn.State == ConnectionState.Open)
                     return true;
                 else
@@ -495,6 +502,10 @@ namespace VellaRio.SQL
             catch
             {
                 return false;
+            }
+            finally
+            {
+                cn.Dispose();
             }
         }
 
