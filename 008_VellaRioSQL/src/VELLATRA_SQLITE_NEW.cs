@@ -316,12 +316,13 @@ namespace VellaRio.SQL
                 {
 
                     cmd.CommandText = cp.cSql;
+                    cmd.Parameters.Clear();
                     // cParaValue must be at least as long as cParaName, or the index throws and
                     // everything rolls back.
                     for (int i = 0; i < cp.cParaName.Count; i++)
                     {
-                        // Parameters build up across statements because they are never cleared;
-                        // names reused in later statements add duplicates.
+                        // Parameters are cleared before each statement, so each statement binds
+                        // only its own values.
                         cmd.Parameters.AddWithValue(cp.cParaName[i], cp.cParaValue[i]);
                     }
                     cmd.ExecuteNonQuery();
@@ -482,7 +483,8 @@ namespace VellaRio.SQL
                 {
 
                     cmd.CommandText = cp.Sql;
-                    // Parameters from earlier CPara2 items stay on the command, as in
+                    cmd.Parameters.Clear();
+                    // Parameters from earlier CPara2 items are cleared from the command, as in
                     // ExecSql(List<cParameter>).
                     for (int i = 0; i < cp.NameValue.Count; i++)
                     {
