@@ -106,6 +106,13 @@ namespace DrareTec
                 w = i.Owner;//获取其父控件
                 //寻找窗口
                 var f = w.FindForm();
+                //下拉菜单没有所属窗体时，直接按屏幕坐标定位
+                if (f == null)
+                {
+                    var sp = w.PointToScreen(i.Bounds.Location);
+                    Show(new Point(sp.X + 10, sp.Y), msg, msgType, lookType);
+                    return;
+                }
                 //控件相对于父控件的位置
                 var cloc = LocationOnClient(w);
                 //该位置相对于父控件Item正确位置
