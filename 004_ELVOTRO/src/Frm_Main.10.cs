@@ -575,6 +575,7 @@ namespace ELVOTRO
                                     // to the panel.
                                     pCreateLNContext(lazyItem.Metadata.ModuleName);
                                     lazyItem.Value.LNContext = lNContext;
+                                    lazyItem.Value.LCommon -= Value_LCommon;
                                     lazyItem.Value.LCommon += Value_LCommon;
                                     lazyItem.Value.IsView = false;
                                     Control con = lazyItem.Value.Editor;

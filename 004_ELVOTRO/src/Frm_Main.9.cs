@@ -294,8 +294,7 @@ namespace ELVOTRO
                         panel_Body.Controls.Clear();
                         pCreateLNContext(item.Metadata.ModuleName);
                         item.Value.LNContext = lNContext;
-                        // A new LCommon handler is attached each time this editor is opened for
-                        // editing.
+                        item.Value.LCommon -= new LCommonEventHandler(Value_LCommon);
                         item.Value.LCommon += new LCommonEventHandler(Value_LCommon);
                         item.Value.IsView = false;
                         Control vControl = item.Value.Editor;
