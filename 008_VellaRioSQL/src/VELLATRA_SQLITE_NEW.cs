@@ -228,13 +228,13 @@ namespace VellaRio.SQL
         /// </summary>
         public string ExecSql(List<string> lsSQL)
         {
-            // Open and BeginTransaction are outside the try, so connection errors are thrown, not
-            // returned.
+            // A connection that cannot be opened is returned as a message, like a failed statement.
             SQLiteConnection cn = new SQLiteConnection(sConnection);
-            cn.Open();
-            SQLiteTransaction ts = cn.BeginTransaction();
+            SQLiteTransaction ts = null;
             try
             {
+                cn.Open();
+                ts = cn.BeginTransaction();
                 // Here the command is bound to ts explicitly, unlike in
                 // VELLATRA_SQLITE.ExecSql(ArrayList).
                 SQLiteCommand cmd = new SQLiteCommand(cn);
@@ -250,12 +250,12 @@ namespace VellaRio.SQL
             }
             catch (Exception ex)
             {
-                ts.Rollback();
+                ts?.Rollback();
                 return ex.Message;
             }
             finally
             {
-                ts.Dispose();
+                ts?.Dispose();
                 // The connection is only closed, never disposed, so the command stays tracked
                 // until the cleanup handler sees the Closed event.
                 cn.Close();
@@ -305,10 +305,11 @@ namespace VellaRio.SQL
         public string ExecSql(List<cParameter> lst)
         {
             SQLiteConnection cn = new SQLiteConnection(sConnection);
-            cn.Open();
-            SQLiteTransaction ts = cn.BeginTransaction();
+            SQLiteTransaction ts = null;
             try
             {
+                cn.Open();
+                ts = cn.BeginTransaction();
                 SQLiteCommand cmd = new SQLiteCommand(cn);
                 cmd.CommandType = CommandType.Text;
                 cmd.Transaction = ts;
@@ -332,12 +333,12 @@ namespace VellaRio.SQL
             }
             catch (Exception ex)
             {
-                ts.Rollback();
+                ts?.Rollback();
                 return ex.Message;
             }
             finally
             {
-                ts.Dispose();
+                ts?.Dispose();
                 cn.Close();
             }
         }
@@ -472,10 +473,11 @@ namespace VellaRio.SQL
         public string ExecSql(List<CPara2> lst)
         {
             SQLiteConnection cn = new SQLiteConnection(sConnection);
-            cn.Open();
-            SQLiteTransaction ts = cn.BeginTransaction();
+            SQLiteTransaction ts = null;
             try
             {
+                cn.Open();
+                ts = cn.BeginTransaction();
                 SQLiteCommand cmd = new SQLiteCommand(cn);
                 cmd.CommandType = CommandType.Text;
                 cmd.Transaction = ts;
@@ -498,12 +500,12 @@ namespace VellaRio.SQL
             }
             catch (Exception ex)
             {
-                ts.Rollback();
+                ts?.Rollback();
                 return ex.Message;
             }
             finally
             {
-                ts.Dispose();
+                ts?.Dispose();
                 cn.Close();
             }
         }
