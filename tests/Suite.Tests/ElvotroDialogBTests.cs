@@ -39,7 +39,7 @@ namespace Suite.Tests
                 Assert.Equal(DialogResult.None, Try(f, "abcLesX2"));
                 Assert.Equal(DialogResult.OK, Try(f, "abc"));
             }
-            // the notebook password check (Frm_Main.10.cs): not MD5, the suffix is not appended
+            // the notebook password check (Frm_Main.Events.cs): not MD5, the suffix is not appended
             using (Form f = New("Frm_PswCheck", new { L_PswIsMd5 = false, L_Md5Suffix = "2", L_Psw = "nbpw" }))
             {
                 f.Show();
@@ -101,7 +101,7 @@ namespace Suite.Tests
                     string err = (string)s.GetType().GetMethod("pMakeShare", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s, new object[] { "张三", "sh1", t.P("a.share") });
                     Assert.Equal("", err);
                 }
-                // what the import (Frm_Main.7.cs) unpacks and reads
+                // what the import (Frm_Main.ShareImportExport.cs) unpacks and reads
                 Assert.Equal("", VELLATRA_ZIP.UnZip(t.P("a.share"), t.P("in"), "<SHARE_ZIP_PASSWORD>"));
                 Assert.Equal("file one", File.ReadAllText(t.P("in", "share", "a1")));
                 using (Form imp = New("Frm_Share", new { iMode = 2, sName = VELLATRA_INI.Read("MAIN", "NAME", t.P("in", "share.ini")), sPswOld = VELLATRA_INI.Read("MAIN", "PSW", t.P("in", "share.ini")) }))
