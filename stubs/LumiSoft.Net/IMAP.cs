@@ -1,5 +1,5 @@
 // Stand-in for LumiSoft.Net's IMAP data types (LumiSoft.Net is served by no registry here): only what
-// 007_VellaRioNET/VELLATRA_EMAIL uses, mapped onto MailKit's fetch items and flags.
+// VellaRio.NET/VELLATRA_EMAIL uses, mapped onto MailKit's fetch items and flags.
 using MailKit;
 using System;
 using System.Collections.Generic;

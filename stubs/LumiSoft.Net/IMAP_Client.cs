@@ -1,5 +1,5 @@
 // Stand-in for LumiSoft.Net's IMAP client (LumiSoft.Net is served by no registry here): only the members
-// that 007_VellaRioNET/VELLATRA_EMAIL calls, handing the work to MailKit's ImapClient.
+// that VellaRio.NET/VELLATRA_EMAIL calls, handing the work to MailKit's ImapClient.
 // Certificates: no callback is set here, so MailKit on net48 checks them through the caller's
 // ServicePointManager.ServerCertificateValidationCallback when one is set (as System.Net.Mail does for
 // VELLATRA_EMAIL.SendMail), else through its own default check (a self-signed certificate is refused).

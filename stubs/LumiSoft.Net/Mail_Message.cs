@@ -1,5 +1,5 @@
 // Stand-in for LumiSoft.Net's MIME message classes (LumiSoft.Net is served by no registry here): only what
-// 007_VellaRioNET/VELLATRA_EMAIL reads from a fetched mail, parsed by MimeKit.
+// VellaRio.NET/VELLATRA_EMAIL reads from a fetched mail, parsed by MimeKit.
 using LumiSoft.Net.MIME;
 using MimeKit;
 using System.IO;
