@@ -243,7 +243,7 @@ namespace ELVOTRO
                 File.Copy(sPathTempFile, sPathSaveFile, true);
                 if((bool)ltemp[2])
                 {
-                    File.Delete((string)ltemp[0]);
+                    File.Delete(sPathTempFile);
                 }
             }
         }

@@ -448,7 +448,7 @@ namespace ELVOTRO
                 // Argument slot 2 marks a move: the source is removed once the copy finishes.
                 if ((bool)argobj0[2])
                 {
-                    File.Delete((string)argobj0[0]);
+                    File.Delete(path0);
                 }
             }
         }

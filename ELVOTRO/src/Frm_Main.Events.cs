@@ -700,7 +700,7 @@ namespace ELVOTRO
 
         private void Cmt_L_Close(object sender, L_EventArgs e)
         {
-            ((ToolStripDropDown)lpopup).Close();
+            lpopup.Close();
 
             // e.obj tells whether a choice was made; closing without one keeps the current
             // category.
@@ -752,7 +752,7 @@ namespace ELVOTRO
 
         private void Lcl_L_Close(object sender, L_EventArgs e)
         {
-            ((ToolStripDropDown)lpopup).Close();
+            lpopup.Close();
 
             sNoteLabel = ((LC_Label)sender).L_Label;
         }
@@ -769,7 +769,7 @@ namespace ELVOTRO
 
         private void Lcs_L_Close(object sender, L_EventArgs e)
         {
-            ((ToolStripDropDown)lpopup).Close();
+            lpopup.Close();
 
             sNoteSummary = ((LC_Summary)sender).L_Summary;
         }

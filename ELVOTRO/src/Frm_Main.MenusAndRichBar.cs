@@ -289,7 +289,7 @@ namespace ELVOTRO
                     if (f > Convert.ToSingle(nUD_FontSize.Maximum))
                         f = Convert.ToSingle(nUD_FontSize.Maximum);
 
-                    pChangeFontSize(Convert.ToSingle(f));
+                    pChangeFontSize(f);
                 }
             }
         }

@@ -756,7 +756,7 @@ namespace ELVOTRO
         /// <param name="fontSize">字号</param>
         private void pChangeFontSize(float fontSize)
         {
-            if ((double)fontSize <= 0.0)
+            if (fontSize <= 0.0)
                 throw new InvalidProgramException("字号不能小于等于0.0");
             RichTextBox addedRichTextBox = new RichTextBox();
             int beforeSelectionStart = tBox_Body.SelectionStart;

@@ -566,7 +566,7 @@ namespace ELVOTRO
             }
             #endregion
 
-            float fInd = (float)100 / liIndex2.Count;
+            float fInd = 100f / liIndex2.Count;
             foreach (int i2 in liIndex2)
             {
                 int i = liIndex[i2];

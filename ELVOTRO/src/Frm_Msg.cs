@@ -163,17 +163,17 @@ namespace ELVOTRO
             if (lb > 1024 * 1024 * 1024)
             {
                 sUnit = "GB";
-                dValue = Math.Round(Convert.ToDouble(lb) / (double)1073741824, 2);
+                dValue = Math.Round(Convert.ToDouble(lb) / 1073741824, 2);
             }
             else if (lb > 1024 * 1024)
             {
                 sUnit = "MB";
-                dValue = Math.Round(Convert.ToDouble(lb) / (double)1048576, 2);
+                dValue = Math.Round(Convert.ToDouble(lb) / 1048576, 2);
             }
             else if (lb > 1024)
             {
                 sUnit = "KB";
-                dValue = Math.Round(Convert.ToDouble(lb) / (double)1024, 2);
+                dValue = Math.Round(Convert.ToDouble(lb) / 1024, 2);
             }
             else
             {
