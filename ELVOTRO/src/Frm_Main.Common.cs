@@ -530,15 +530,13 @@ namespace ELVOTRO
         private void Lpm_ExecSql_L_Do1(VELLATRA_Progress sender, L_DoEventArgs e)
         {
             List<string> SQLList = (List<string>)e.Argument;
-            string error = lsql_Main.ExecSql(SQLList);
-            sender.L_Argument = error;
+            sender.L_Argument = lsql_Main.ExecSql(SQLList);
         }
 
         private void Lpm_ExecSql_L_Do(VELLATRA_Progress sender, L_DoEventArgs e)
         {
             string sql = (string)e.Argument;
-            string error = lsql_Main.ExecSql(sql);
-            sender.L_Argument = error;
+            sender.L_Argument = lsql_Main.ExecSql(sql);
         }
         #endregion
 

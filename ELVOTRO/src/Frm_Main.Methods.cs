@@ -366,8 +366,7 @@ namespace ELVOTRO
                 {
                     // The first attachment row decides folder or in-database storage for the whole
                     // list. With no attachments the default is folder storage.
-                    string sIsAttachFolder = dtAttach.Rows[0]["LTYPE"].DBToString();
-                    bIsAttachFolder = (sIsAttachFolder == "1") ? true : false;
+                    bIsAttachFolder = dtAttach.Rows[0]["LTYPE"].DBToString() == "1";
                 }
                 List<L_ListBoxItem> lsAttach = new List<L_ListBoxItem>();
                 foreach (DataRow r in dtAttach.Rows)

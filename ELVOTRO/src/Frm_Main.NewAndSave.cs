@@ -404,8 +404,7 @@ namespace ELVOTRO
                     { "SUMMARY", summary },
                 }));
                 sender.L_pSetProgress("执行写入操作……");
-                string ss = lsql_Main.ExecSql(lcp);
-                sender.L_Argument = ss;
+                sender.L_Argument = lsql_Main.ExecSql(lcp);
             }
             else
             {
@@ -589,9 +588,7 @@ namespace ELVOTRO
                 }));
 
                 sender.L_pSetProgress("执行写入操作……");
-                string ss = lsql_Main.ExecSql(lcp);
-
-                sender.L_Argument = ss;
+                sender.L_Argument = lsql_Main.ExecSql(lcp);
             }
         }
 

@@ -93,8 +93,7 @@ namespace ELVOTRO
                     lstr.Add(stemp2);
                 }
             }
-            string sReShare = lsqlShare.ExecSql(lstr);
-            sender.L_Argument = sReShare;
+            sender.L_Argument = lsqlShare.ExecSql(lstr);
         }
 
         private static bool pIsInFolder(string sBase, string sPath)
@@ -433,13 +432,11 @@ namespace ELVOTRO
 
                         }
                     }
-                    string stemp3;
                     string stemp5 = "";
                     for (int i = 0; i < liAttachName.Count; i++)
                     {
                         stemp5 += liAttachName[i] + "：" + (liAttachStatus[i] ? "存在" : "丢失") + "\r\n";
                     }
-                    stemp3 = stemp5;
                     #endregion
 
                     #region 导出文件
@@ -461,7 +458,7 @@ namespace ELVOTRO
                     }
 
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(sTxtPath + ".txt", false, System.Text.Encoding.UTF8);
-                    sw.Write("标题：" + this.tBox_Title.Text + "\r\n创建日期：" + L_Func.DBToString(dtGuid.Rows[0]["LCREATE"]) + "\r\n最后修改日期：" + L_Func.DBToString(dtGuid.Rows[0]["EDIT"]) + "\r\n标签：" + sNoteLabel + "\r\n类别：" + this.ttbox_Mode.Text + "\r\n级别：" + this.cBox_Level.Text + "\r\n附件情况：\r\n" + (llBox_Attach.L_AllItems.Count > 0 ? ("有附件。见txt同目录下同名文件夹。附件列表如下：\r\n" + stemp3) : "没有附件。") + "\r\n正文：\r\n" + sBody);
+                    sw.Write("标题：" + this.tBox_Title.Text + "\r\n创建日期：" + L_Func.DBToString(dtGuid.Rows[0]["LCREATE"]) + "\r\n最后修改日期：" + L_Func.DBToString(dtGuid.Rows[0]["EDIT"]) + "\r\n标签：" + sNoteLabel + "\r\n类别：" + this.ttbox_Mode.Text + "\r\n级别：" + this.cBox_Level.Text + "\r\n附件情况：\r\n" + (llBox_Attach.L_AllItems.Count > 0 ? ("有附件。见txt同目录下同名文件夹。附件列表如下：\r\n" + stemp5) : "没有附件。") + "\r\n正文：\r\n" + sBody);
                     sw.Close();
                     //其他格式文件暂时写到替他位置 不能直接导出进txt 否则会文件大小超过内存容量
                     if (sRichType == "1")

@@ -250,8 +250,7 @@ namespace ELVOTRO
             object tObj = lsql_Main.GetValue(Res_Sql.s_sql_select_main_count_where_guid.Replace("[GUID]", tDestGuid.Replace("'", "''")), out string tMsg);
             if (string.IsNullOrEmpty(tMsg))
             {
-                string tCount = tObj.ToString();
-                if (tCount == "0")
+                if (tObj.ToString() == "0")
                 {
                     DrareTec.LTipSimple.Show(panel_Body, "未找到笔记！", DrareTec.LTipMsg.Warning);
                 }
@@ -273,8 +272,7 @@ namespace ELVOTRO
             object tObj = lsql_Main.GetValue(Res_Sql.s_sql_select_main_count_where_guid.Replace("[GUID]", tDestGuid.Replace("'", "''")), out string tMsg);
             if (string.IsNullOrEmpty(tMsg))
             {
-                string tCount = tObj.ToString();
-                if (tCount == "0")
+                if (tObj.ToString() == "0")
                 {
                     DrareTec.LTipSimple.Show(panel_Body, "未找到笔记！", DrareTec.LTipMsg.Warning);
                 }
