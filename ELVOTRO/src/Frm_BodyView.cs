@@ -110,17 +110,17 @@ namespace ELVOTRO
                     sPathTempFile = this.L_sPathRoot + @"\ATTACH\" + this.L_sAttachFolderName + "\\" + sGuid;
                     if (File.Exists(sPathTempFile))
                     {
-                        string ssPathTempFile = this.L_sPathTemp + "\\" + "ATTACH";
-                        if (!Directory.Exists(ssPathTempFile))
+                        string sPathTempDir = this.L_sPathTemp + "\\" + "ATTACH";
+                        if (!Directory.Exists(sPathTempDir))
                         {
-                            Directory.CreateDirectory(ssPathTempFile);
+                            Directory.CreateDirectory(sPathTempDir);
                         }
-                        sPathSaveFile = ssPathTempFile + "\\" + sName + sSuffix;
+                        sPathSaveFile = sPathTempDir + "\\" + sName + sSuffix;
                         // If a file of that name already exists in temp, a [GUID] prefix gives
                         // this copy a unique name, so the earlier file is not overwritten.
                         if(File.Exists(sPathSaveFile))
                         {
-                            sPathSaveFile = ssPathTempFile + "\\[" + Guid.NewGuid().ToString() + "]" + sName + sSuffix;
+                            sPathSaveFile = sPathTempDir + "\\[" + Guid.NewGuid().ToString() + "]" + sName + sSuffix;
                         }
 
                         VELLATRA_Progress lpc = new VELLATRA_Progress();

@@ -602,10 +602,10 @@ v1.0
                 // A user whose database file does not exist yet gets a new one created first.
                 if (!System.IO.File.Exists(this.sUserSqlite))
                 {
-                    string sReturn = this.pCreateDB();
-                    if (!string.IsNullOrEmpty(sReturn))
+                    string sError = this.pCreateDB();
+                    if (!string.IsNullOrEmpty(sError))
                     {
-                        MessageBox.Show(sReturn, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(sError, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.bCloseToTaskbar = false;
                         this.Close();
                     }

@@ -314,7 +314,7 @@ namespace ELVOTRO
 
             string attach_has = "";//12
 
-            string click_a = "";string click_b = "";string click_c = "";//14
+            string create_time = "";string edit_time = "";string click_c = "";//14
 
             string edit_a = "";string edit_b = "";string edit_c = "";//19
 
@@ -348,7 +348,7 @@ namespace ELVOTRO
                     ss[13] == "0" ? " (ATTACHHAS IS NULL OR ATTACHHAS='')  AND " : ss[13] == "1" ? " ATTACHHAS='1' AND " : " ATTACHHAS='0' AND " :
                     ss[13] == "0" ? " (ATTACHHAS IS NOT NULL AND ATTACHHAS<>'')  AND " : ss[13] == "1" ? " ATTACHHAS<>'1' AND " : " ATTACHHAS<>'0' AND ";
 
-            if (ss[14] == "0") click_a = "";
+            if (ss[14] == "0") create_time = "";
             else
             {
                 if (ss[34] == "0")
@@ -361,11 +361,11 @@ namespace ELVOTRO
                     // 17 and slot 18, and anything else is one-sided. In the one-sided case slot
                     // 17 gives the direction and slot 18 the bound.
                     if (ss[16] == "0")
-                        click_a = l + "='" + pEscapeSql(L_Func.DecodeBase64(ss[17])) + "' AND";
+                        create_time = l + "='" + pEscapeSql(L_Func.DecodeBase64(ss[17])) + "' AND";
                     else if (ss[16] == "1")
-                        click_a = l + ">='" + pEscapeSql(L_Func.DecodeBase64(ss[17])) + "' AND " + l + " <= '" + pEscapeSql(L_Func.DecodeBase64(ss[18])) + "' AND ";
+                        create_time = l + ">='" + pEscapeSql(L_Func.DecodeBase64(ss[17])) + "' AND " + l + " <= '" + pEscapeSql(L_Func.DecodeBase64(ss[18])) + "' AND ";
                     else
-                        click_a = l + (ss[17] == "0" ? " >= '" : " <= '") + pEscapeSql(L_Func.DecodeBase64(ss[18])) + "' AND ";
+                        create_time = l + (ss[17] == "0" ? " >= '" : " <= '") + pEscapeSql(L_Func.DecodeBase64(ss[18])) + "' AND ";
                 }
                 else
                 {
@@ -375,11 +375,11 @@ namespace ELVOTRO
                     // Convert.ToInt32 throws.
                     int lc_tp = ss[35] == "0" ? 1 : ss[35] == "1" ? 30 : 365;
                     int lc_tn = Convert.ToInt32(ss[36]);
-                    click_a = string.Format(" LCREATE> date('now','start of day','-{0} day') AND ", lc_tp * lc_tn);
+                    create_time = string.Format(" LCREATE> date('now','start of day','-{0} day') AND ", lc_tp * lc_tn);
                 }
             }
 
-            if (ss[19] == "0") click_b = "";
+            if (ss[19] == "0") edit_time = "";
             else
             {
                 if (ss[37] == "0")
@@ -388,24 +388,24 @@ namespace ELVOTRO
                     // 20–23 and 37–39.
                     string l2 = ss[20] == "0" ? " substr(EDIT,1,10) " : ss[20] == "1" ? " substr(EDIT,12,8) " : " EDIT ";
                     if (ss[21] == "0")
-                        click_b = l2 + "='" + pEscapeSql(L_Func.DecodeBase64(ss[22])) + "' AND";
+                        edit_time = l2 + "='" + pEscapeSql(L_Func.DecodeBase64(ss[22])) + "' AND";
                     else if (ss[21] == "1")
-                        click_b = l2 + ">='" + pEscapeSql(L_Func.DecodeBase64(ss[22])) + "' AND " + l2 + " <= '" + pEscapeSql(L_Func.DecodeBase64(ss[23])) + "' AND ";
+                        edit_time = l2 + ">='" + pEscapeSql(L_Func.DecodeBase64(ss[22])) + "' AND " + l2 + " <= '" + pEscapeSql(L_Func.DecodeBase64(ss[23])) + "' AND ";
                     else
-                        click_b = l2 + (ss[22] == "0" ? " >= '" : " <= '") + pEscapeSql(L_Func.DecodeBase64(ss[23])) + "' AND ";
+                        edit_time = l2 + (ss[22] == "0" ? " >= '" : " <= '") + pEscapeSql(L_Func.DecodeBase64(ss[23])) + "' AND ";
                 }
                 else
                 {
                     int lc_tp = ss[38] == "0" ? 1 : ss[38] == "1" ? 30 : 365;
                     int lc_tn = Convert.ToInt32(ss[39]);
-                    click_b = string.Format(" EDIT> date('now','start of day','-{0} day') AND ", lc_tp * lc_tn);
+                    edit_time = string.Format(" EDIT> date('now','start of day','-{0} day') AND ", lc_tp * lc_tn);
                 }
             }
 
             type_equal = ss[24] == "0" ? "" : " TYPE " + (ss[32] == "0" ? " = " : " <> ") + " '" + pEscapeSql(ss[25]) + "' AND";
             rtype_equal = ss[26] == "0" ? "" : " RICHTYPE " + (ss[33] == "0" ? " = " : " <> ") + " '" + pEscapeSql(L_Func.DecodeBase64(ss[27])) + "' AND";
 
-            string where = title_has + body_has + label_has + mode_name + level_name + attach_has + click_a + click_b + type_equal + rtype_equal;
+            string where = title_has + body_has + label_has + mode_name + level_name + attach_has + create_time + edit_time + type_equal + rtype_equal;
             bool IsWhere0 = string.IsNullOrEmpty(where);
             where = IsWhere0 ? "" : where.Substring(0, where.Length - 4);
             string where_ = IsWhere0 ? " " : " WHERE ";

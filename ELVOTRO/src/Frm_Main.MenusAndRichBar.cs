@@ -474,10 +474,10 @@ namespace ELVOTRO
 
                         sBodyInput = tBox_Body.Text;
 
-                        string sText = L_Func.DBToString(dtGuid.Rows[0]["GUID"]);
+                        string sNoteGuid = L_Func.DBToString(dtGuid.Rows[0]["GUID"]);
 
                         if (richtype == "0")
-                            sguid = sText;
+                            sguid = sNoteGuid;
 
                         
                         string sErr = pSetLEmail();
@@ -493,7 +493,7 @@ namespace ELVOTRO
                         Lpm_Put.L_ProgressStyle = ProgressStyle.ProgressBar;
                         Lpm_Put.TopMost = true;
                         Lpm_Put.L_TextDefault = "正在推送到邮箱：" + leEmail.LE_USER;
-                        Lpm_Put.L_Argument = new List<string>() { sText, leEmail.LE_USER,tBox_Title.Text, sBodyInput, sguid };
+                        Lpm_Put.L_Argument = new List<string>() { sNoteGuid, leEmail.LE_USER,tBox_Title.Text, sBodyInput, sguid };
                         Lpm_Put.L_Do += new VELLATRA_Progress.L_DoEventHandler(Lpm_Put_L_Do);
                         Lpm_Put.ShowDialog();
 

@@ -680,7 +680,7 @@ namespace ELVOTRO
                 // the style is removed from every character. Otherwise it is added to every
                 // character. Mixed selections therefore become uniform.
                 addedRichTextBox.Select(selectionLength - 1, 1);
-                Font boldfont = (Font)addedRichTextBox.SelectionFont.Clone();
+                Font lastCharFont = (Font)addedRichTextBox.SelectionFont.Clone();
 
                 for (int i = 0; i < selectionLength; i++)
                 {
@@ -688,19 +688,19 @@ namespace ELVOTRO
                     // size, and these must be kept. The scratch box's text starts at 0, so
                     // selectionEnd is the base offset.
                     addedRichTextBox.Select(selectionEnd + i, 1);
-                    if ((style == FontStyle.Bold && boldfont.Bold) ||
-                    (style == FontStyle.Italic && boldfont.Italic) ||
-                    (style == FontStyle.Underline && boldfont.Underline) ||
-                    (style == FontStyle.Strikeout && boldfont.Strikeout))
+                    if ((style == FontStyle.Bold && lastCharFont.Bold) ||
+                    (style == FontStyle.Italic && lastCharFont.Italic) ||
+                    (style == FontStyle.Underline && lastCharFont.Underline) ||
+                    (style == FontStyle.Strikeout && lastCharFont.Strikeout))
                     {
                         addedRichTextBox.SelectionFont = new Font(addedRichTextBox.SelectionFont, addedRichTextBox.SelectionFont.Style ^ style);
                     }
                     else
                     {
-                        if ((style == FontStyle.Bold && !boldfont.Bold) ||
-                        (style == FontStyle.Italic && !boldfont.Italic) ||
-                        (style == FontStyle.Underline && !boldfont.Underline) ||
-                        (style == FontStyle.Strikeout && !boldfont.Strikeout))
+                        if ((style == FontStyle.Bold && !lastCharFont.Bold) ||
+                        (style == FontStyle.Italic && !lastCharFont.Italic) ||
+                        (style == FontStyle.Underline && !lastCharFont.Underline) ||
+                        (style == FontStyle.Strikeout && !lastCharFont.Strikeout))
                         {
                             addedRichTextBox.SelectionFont = new Font(addedRichTextBox.SelectionFont, addedRichTextBox.SelectionFont.Style | style);
                         }

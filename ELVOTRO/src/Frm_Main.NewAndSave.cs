@@ -92,8 +92,8 @@ namespace ELVOTRO
             this.普通附件ToolStripMenuItem.Checked = true;
             this.嵌入附件ToolStripMenuItem.Checked = false;
             this.panel_RichBar.Visible = false;
-            string moderNoteCount = treeView_Mode.SelectedNode.Name;
-            if (moderNoteCount == "RootNodeAuthorPlaceholder")
+            string sModeGuid = treeView_Mode.SelectedNode.Name;
+            if (sModeGuid == "RootNodeAuthorPlaceholder")
             {
                 ttbox_Mode.Text = "无";
             }
@@ -180,14 +180,14 @@ namespace ELVOTRO
             string lbodyPath = "";
             string tag = "";
             string editorMsg = "";
-            int iedet = tcbox_Editor.SelectedIndex;
-            if (iedet == 0)
+            int iEditor = tcbox_Editor.SelectedIndex;
+            if (iEditor == 0)
             {
                 tag = ".txt";
                 richType = "0";
                 lbodytext = this.tBox_Body.Text;
             }
-            else if (iedet == 1)//标准
+            else if (iEditor == 1)//标准
             {
                 tag = ".rtf";//库存储后缀格式
                 richType = "1";
@@ -198,7 +198,7 @@ namespace ELVOTRO
             }
             else
             {
-                string sModulName = lsEditorsModulelName[iedet - 2];
+                string sModulName = lsEditorsModulelName[iEditor - 2];
                 richType = sModulName;
 
                 foreach (Lazy<IEditor, IModuleAttribute> editor in Editors)

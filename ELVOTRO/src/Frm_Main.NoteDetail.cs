@@ -46,11 +46,11 @@ namespace ELVOTRO
                 }
             }
             #region 读取附件
-            string sAttachType = L_Func.DBToString(dtx.Rows[iRows]["TYPE"]);
+            string sType = L_Func.DBToString(dtx.Rows[iRows]["TYPE"]);
             // The note's content is loaded only when TYPE is "0" (not locked) or when the password
             // for this note has just been accepted. Any other case falls through to the password
             // prompt.
-            if (sAttachType == "0" || bPswSucceed == true)
+            if (sType == "0" || bPswSucceed == true)
             {
                 普通附件ToolStripMenuItem.Checked = true;
                 嵌入附件ToolStripMenuItem.Checked = false;
@@ -74,8 +74,8 @@ namespace ELVOTRO
                         // Only the first attachment row decides which menu item is ticked. LTYPE
                         // "1" ticks "普通附件"; any other value ticks "嵌入附件". With no attachments, the
                         // defaults set above stay.
-                        string sAttchType = L_Func.DBToString(dtAttach.Rows[0]["LTYPE"]);
-                        if (sAttchType == "1")
+                        string sAttachType = L_Func.DBToString(dtAttach.Rows[0]["LTYPE"]);
+                        if (sAttachType == "1")
                         {
                             普通附件ToolStripMenuItem.Checked = true;
                             嵌入附件ToolStripMenuItem.Checked = false;
@@ -341,10 +341,10 @@ namespace ELVOTRO
 
                 if (bViewSave == false)
                 {
-                    long iLBaseM = Convert.ToInt64(drR[0]["LSIZE"].ToString());
+                    long lSize = Convert.ToInt64(drR[0]["LSIZE"].ToString());
                     // 10485760 bytes is 10 × 1024 × 1024, i.e. 10 MB. This limit applies only to
                     // viewing; saving any size still goes ahead.
-                    if (iLBaseM > 10485760)
+                    if (lSize > 10485760)
                     {
                         LTipSimple.Show(llBox_Attach, "附件体积大于10MB！\r\n请使用“附件另存为”导出后再行查看！", LTipMsg.Warning);
                         return;
@@ -525,8 +525,8 @@ namespace ELVOTRO
 
                 if (bViewSave == false)
                 {
-                    long iLBaseM = Convert.ToInt64(dtA.Rows[0]["LSIZE"].ToString());
-                    if (iLBaseM > 10485760)
+                    long lSize = Convert.ToInt64(dtA.Rows[0]["LSIZE"].ToString());
+                    if (lSize > 10485760)
                     {
                         LTipSimple.Show(panel_Body, "附件体积大于10MB！\r\n请使用“附件另存为”导出后再行查看！", LTipMsg.Warning);
                         return;
@@ -680,8 +680,8 @@ namespace ELVOTRO
             int iLine = tBox_Body.GetLineFromCharIndex(CurLineStart) + 1;
             // The column is the caret offset within the line plus one. A caret at the start of a
             // line shows column 1.
-            int iSelLine = tBox_Body.SelectionStart - CurLineStart + 1;
-            tlbl_State_Msg2.Text = String.Format("行:{0} 列:{1}", iLine.ToString(), iSelLine.ToString());
+            int iColumn = tBox_Body.SelectionStart - CurLineStart + 1;
+            tlbl_State_Msg2.Text = String.Format("行:{0} 列:{1}", iLine.ToString(), iColumn.ToString());
         }
 
         /// <summary>
@@ -714,16 +714,16 @@ namespace ELVOTRO
         /// 获取某字段列表
         /// </summary>
         /// <param name="dtV"></param>
-        /// <param name="sRowName"></param>
+        /// <param name="sColumnName"></param>
         /// <returns></returns>
-        private List<string> pGetDTColomns(DataTable dtV, string sRowName)
+        private List<string> pGetDTColomns(DataTable dtV, string sColumnName)
         {
             List<string> ls = new List<string>();
             for (int i = 0; i < dtV.Rows.Count; i++)
             {
                 // Each cell is converted with DBToString, so the list has one entry per row, in
                 // row order.
-                ls.Add(L_Func.DBToString(dtV.Rows[i][sRowName]));
+                ls.Add(L_Func.DBToString(dtV.Rows[i][sColumnName]));
             }
             return ls;
         }

@@ -595,7 +595,7 @@ namespace ELVOTRO
                             // that file is renamed from the old title to the new name plus suffix.
                             string sCurrPath = sSourFolder + "\\" + sNameOld;
                             string sNewPath = sSourFolder + "\\" + lrp.L_String + lrp.L_Suffix;
-                            bool bIsBoth = true;
+                            bool bIsCut = true;
                             VELLATRA_Progress lpm = new VELLATRA_Progress();
                             lpm.L_Title = "重命名附件";
                             lpm.L_CancelBtnVisiable = false;
@@ -603,7 +603,7 @@ namespace ELVOTRO
                             lpm.L_TextDefault = "正在重命名附件……";
                             // Lpm_Copy_DoWork receives the arguments in this order: current path,
                             // new path, flag.
-                            lpm.L_Argument = new List<object>() { sCurrPath, sNewPath, bIsBoth };
+                            lpm.L_Argument = new List<object>() { sCurrPath, sNewPath, bIsCut };
                             lpm.L_Do += new VELLATRA_Progress.L_DoEventHandler(Lpm_Copy_DoWork);
                             lpm.ShowDialog();
                         }

@@ -144,12 +144,12 @@ namespace ELVOTRO
                         VELLATRA_SQLITE_NEW lsqlShare = new VELLATRA_SQLITE_NEW("data source =" + sDb + ";password=" + frmShare.PswNew + "<PSW_SUFFIX>;");
 
                         //校验版本兼容性
-                        string sVersion = "";
+                        string sShareVersion = "";
                         object oVersion = lsqlShare.GetValue(Res_VELLATRA.s_Sql_Check_GetVersion, out sInfo);
                         if (String.IsNullOrEmpty(sInfo))
                         {
-                            sVersion = oVersion as string;
-                            bool bResult = pCompareVersion(sVersion, "5.0");
+                            sShareVersion = oVersion as string;
+                            bool bResult = pCompareVersion(sShareVersion, "5.0");
                             if (bResult)
                             {
                                 MessageBox.Show("分享文件版本低于v5.0！\r\n不支持导入！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -162,7 +162,7 @@ namespace ELVOTRO
                             return;
                         }
 
-                        bool bIsOldVersion = pCompareVersion(sVersion, "5.5");
+                        bool bIsOldVersion = pCompareVersion(sShareVersion, "5.5");
                         DataTable dtMain = lsqlShare.GetDataTable(Res_Sql.s_sql_select_main_default_all, out sInfo);
                         if (!String.IsNullOrEmpty(sInfo))
                         {

@@ -135,7 +135,7 @@ namespace ELVOTRO
         /// </summary>
         private void cmTreeMode_Sort_Click(object sender, EventArgs e)
         {
-            TreeNode tReRest = treeView_Mode.SelectedNode;
+            TreeNode tReselect = treeView_Mode.SelectedNode;
             System.Collections.Generic.Dictionary<string, string> tDicNameGuid = new System.Collections.Generic.Dictionary<string, string>();
             TreeNode tCheckMy = treeView_Mode.SelectedNode;
             if (tCheckMy.Nodes.Count > 0)
@@ -176,7 +176,7 @@ namespace ELVOTRO
                     else
                     {
                         pLoadModeTree();
-                        treeView_Mode.SelectedNode = tReRest;
+                        treeView_Mode.SelectedNode = tReselect;
                     }
                 }
                 else
@@ -376,8 +376,8 @@ namespace ELVOTRO
             {
                 // The head depends on which attachment menu is checked. It must stay one of the
                 // heads that cMenu_Body_OpenIL_Click accepts.
-                string tHeat = 普通附件ToolStripMenuItem.Checked ? "ILAF" : "ILAI";
-                Clipboard.SetText("{" + tHeat + llBox_Attach.L_ClickedGuid + "}");
+                string tHead = 普通附件ToolStripMenuItem.Checked ? "ILAF" : "ILAI";
+                Clipboard.SetText("{" + tHead + llBox_Attach.L_ClickedGuid + "}");
                 DrareTec.LTipSimple.Show(llBox_Attach, "内链复制成功！", DrareTec.LTipMsg.Sure);
             }
         }
@@ -422,13 +422,13 @@ namespace ELVOTRO
                 {
                     if (tStr[0] == '{' && tStr[37] == '}')
                     {
-                        string tHeat = tStr.Substring(1, 4);
-                        if (tHeat == "ILTL" || tHeat == "ILAF" || tHeat == "ILAI")
+                        string tHead = tStr.Substring(1, 4);
+                        if (tHead == "ILTL" || tHead == "ILAF" || tHead == "ILAI")
                         {
                             // Keeps the head plus the id (36 characters) without the braces. The
                             // link handlers later call Substring(4) to strip the head again.
                             sInnerLink = tStr.Substring(1, 36);
-                            if (tHeat == "ILTL")
+                            if (tHead == "ILTL")
                             {
                                 // While saving is enabled the body is being edited, so editing a
                                 // linked note is disabled and only the other link actions stay
@@ -498,10 +498,10 @@ namespace ELVOTRO
                     {
                         e.Handled = true;
                         IDataObject tObject = Clipboard.GetDataObject();
-                        string[] tStr = tObject.GetFormats();
+                        string[] tFormats = tObject.GetFormats();
                         // "Rich Text Format" is the clipboard format name that DataFormats.Rtf
                         // stands for.
-                        if (tStr.Contains("Rich Text Format"))
+                        if (tFormats.Contains("Rich Text Format"))
                         {
                             tBox_Body.Paste(DataFormats.GetFormat("Rich Text Format"));
                         }

@@ -577,8 +577,8 @@ namespace ELVOTRO
             // The "real" values read the ATTACH folder itself, so they can differ from the
             // database figures when files are added or deleted outside the program.
             string sPath = VELLATRA_FILE.Path(0);
-            string sYear = VELLATRA_FILE.PathPlus(this.L_Path, true, 1);
-            string sDir = sPath + "\\ATTACH\\" + sYear;
+            string sAttachFolderName = VELLATRA_FILE.PathPlus(this.L_Path, true, 1);
+            string sDir = sPath + "\\ATTACH\\" + sAttachFolderName;
             // If the folder does not exist, both real values stay 0.
             if (Directory.Exists(sDir))
             {

@@ -148,12 +148,12 @@ namespace ELVOTRO
             if (lBox_List.SelectedIndex > -1)
             {
                 int n = lBox_List.SelectedIndex;
-                string st = leEmail.LE_MailList.lsTitle[n];
+                string sMailTitle = leEmail.LE_MailList.lsTitle[n];
                 // 标签 "[ELVOTRO][NEW]"、"[ELVOTRO][EDIT" 都是 14 个字符
-                string stt = st.Length >= 14 ? st.Substring(0, 14) : st;
+                string sTag = sMailTitle.Length >= 14 ? sMailTitle.Substring(0, 14) : sMailTitle;
 
                 //新增
-                if (stt == "[ELVOTRO][NEW]")
+                if (sTag == "[ELVOTRO][NEW]")
                 {
                     tBox_Body.ReadOnly = true;
                     tBox_Title.ReadOnly = true;
@@ -161,7 +161,7 @@ namespace ELVOTRO
                     btn_Append.Enabled = false;
                     btn_Cover.Enabled = false;
 
-                    tBox_Title.Text = st.Substring(14);
+                    tBox_Title.Text = sMailTitle.Substring(14);
                     lpm_GetEmailMsg.L_Argument = leEmail.LE_MailList.lsUID[n];
                     lpm_GetEmailMsg.ShowDialog();
  
@@ -192,14 +192,14 @@ namespace ELVOTRO
                     }
                 }
                 //修改
-                else if (stt == "[ELVOTRO][EDIT")
+                else if (sTag == "[ELVOTRO][EDIT")
                 {
                     tBox_Body.ReadOnly = true;
                     tBox_Title.ReadOnly = true;
                     btn_Add.Enabled = false;
                     btn_Append.Enabled = true;
                     btn_Cover.Enabled = true;
-                    tBox_Title.Text = st.Substring(15).Replace("[", "").Replace("]", "");
+                    tBox_Title.Text = sMailTitle.Substring(15).Replace("[", "").Replace("]", "");
                     lpm_GetEmailMsg.L_Argument = leEmail.LE_MailList.lsUID[n];
                     lpm_GetEmailMsg.ShowDialog();
                     string sError = (string)lpm_GetEmailMsg.L_Argument;
