@@ -1491,7 +1491,7 @@ namespace DrareTec
             #endregion
             int iWinWidth = 0, iWinHeight = 0;
             Point icoPoint = new Point(iLeft, iLeft);
-            Point strPoint_Low = new Point(iLeft, iLeft); // 文字的左下角点坐标
+            Point strPoint_TopLeft = new Point(iLeft, iLeft); // 文字的左上角点坐标
             if (!IsVertical)
             {
                 // The icon and the text sit side by side. For example, a 32x32 icon with 100x20
@@ -1502,12 +1502,12 @@ namespace DrareTec
                 // above the text's top is (40 - 20) / 2 = 10 and its left is 32 + 12 = 44.
                 if (ico.Height > size.Height)
                 {
-                    strPoint_Low = new Point(ico.Width + iTriple, Convert.ToInt32((iWinHeight - size.Height) / 2));
+                    strPoint_TopLeft = new Point(ico.Width + iTriple, Convert.ToInt32((iWinHeight - size.Height) / 2));
                 }
                 else
                 {
                     icoPoint = new Point(iLeft, (iWinHeight - ico.Height) / 2);
-                    strPoint_Low = new Point(ico.Width + iTriple, iLeft);
+                    strPoint_TopLeft = new Point(ico.Width + iTriple, iLeft);
                 }
             }
             else
@@ -1518,12 +1518,12 @@ namespace DrareTec
                 iWinHeight = Convert.ToInt32(ico.Height + iLow + size.Height + iLow);
                 if (ico.Width > size.Width)
                 {
-                    strPoint_Low = new Point(Convert.ToInt32((ico.Width - size.Width) / 2), ico.Height + iTriple);
+                    strPoint_TopLeft = new Point(Convert.ToInt32((ico.Width - size.Width) / 2), ico.Height + iTriple);
                 }
                 else
                 {
                     icoPoint = new Point(Convert.ToInt32((size.Width - ico.Width) / 2), iLeft);
-                    strPoint_Low = new Point(iLeft, ico.Height + iTriple);
+                    strPoint_TopLeft = new Point(iLeft, ico.Height + iTriple);
                 }
             }
             Bitmap bmp = new Bitmap(iWinWidth, iWinHeight);
@@ -1535,7 +1535,7 @@ namespace DrareTec
             g.DrawImage(ico, icoPoint);
             // The alignment anchor is added to the top-left of the text area, so alignment works
             // inside the measured text box at its layout position.
-            g.DrawString(str, font, new SolidBrush(strColor), new PointF(strPoint.X + strPoint_Low.X, strPoint.Y + strPoint_Low.Y), strFormat);
+            g.DrawString(str, font, new SolidBrush(strColor), new PointF(strPoint.X + strPoint_TopLeft.X, strPoint.Y + strPoint_TopLeft.Y), strFormat);
             g.Dispose();
             // Only the local copy made above is disposed here.
             ico.Dispose();
@@ -1657,7 +1657,7 @@ namespace DrareTec
             int iWinWidth = 0, iWinHeight = 0;
             // The bar always starts at the window's top-left corner.
             Point barUp = new Point(0, 0); //颜色条左上角坐标
-            Point strPoint_Low = new Point(0, 0); // 文字的左下角点坐标
+            Point strPoint_TopLeft = new Point(0, 0); // 文字的左上角点坐标
             Size barSize = new Size(0, 0);
 
             if (!IsVertical)
@@ -1672,7 +1672,7 @@ namespace DrareTec
                 barSize = new Size(barThickness, iWinHeight);
                 // The text sits one padding right of the bar. The right side gets the other
                 // padding from the width sum.
-                strPoint_Low = new Point(barThickness + iLeft, Convert.ToInt32((iWinHeight - size.Height) / 2));
+                strPoint_TopLeft = new Point(barThickness + iLeft, Convert.ToInt32((iWinHeight - size.Height) / 2));
             }
             else
             {
@@ -1681,7 +1681,7 @@ namespace DrareTec
                 iWinWidth = size.Width > minHeight ? Convert.ToInt32(size.Width + iLow) : minHeight;
                 iWinHeight = Convert.ToInt32(barThickness + size.Height + iLow);
                 barSize = new Size(iWinWidth, barThickness);
-                strPoint_Low = new Point(Convert.ToInt32((iWinWidth - size.Width) / 2), barThickness + iLeft);
+                strPoint_TopLeft = new Point(Convert.ToInt32((iWinWidth - size.Width) / 2), barThickness + iLeft);
             }
             Bitmap bmp = new Bitmap(iWinWidth, iWinHeight);
             Graphics g = Graphics.FromImage(bmp);
@@ -1691,7 +1691,7 @@ namespace DrareTec
             // The bar is painted after the background and before the text, so text that runs into
             // it stays visible.
             g.FillRectangle(new SolidBrush(barColor), new Rectangle(barUp, barSize));
-            g.DrawString(str, font, new SolidBrush(strColor), new PointF(strPoint.X + strPoint_Low.X, strPoint.Y + strPoint_Low.Y), strFormat);
+            g.DrawString(str, font, new SolidBrush(strColor), new PointF(strPoint.X + strPoint_TopLeft.X, strPoint.Y + strPoint_TopLeft.Y), strFormat);
             g.Dispose();
 
             Animate(new VellatraWindow(bmp, location, alpha, false, false, 1, 1, 0, 0),

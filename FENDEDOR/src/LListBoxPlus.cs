@@ -69,7 +69,7 @@ namespace FENDEDOR
             set
             {
                 _Items = value;
-                pLoaeItems(_Items);
+                pLoadItems(_Items);
             }
         }
 
@@ -351,7 +351,7 @@ namespace FENDEDOR
         /// <summary>
         /// 加载项，会清空相关参数
         /// </summary>
-        void pLoaeItems(List<L_ListBoxItem> items)
+        void pLoadItems(List<L_ListBoxItem> items)
         {
             // Rebuilds every row, with pinned items first in their given order and then the rest
             // in their given order. The selection is cleared and the scroll position reset to 0.
@@ -553,7 +553,7 @@ namespace FENDEDOR
 
             if (item.TopMost)
             {
-                pLoaeItems(_Items);
+                pLoadItems(_Items);
             }
             //添加的项置为选择状态
             int degree = 0; //控制底部显示调整度数
@@ -663,10 +663,10 @@ namespace FENDEDOR
                     break;
                 }
             }
-            pLoaeItems(_Items);
+            pLoadItems(_Items);
             for (int i = 0; i < panel_List.Controls.Count; i++)
             {
-                // pLoaeItems has just set the position to 0, so this places rows at i * 50.
+                // pLoadItems has just set the position to 0, so this places rows at i * 50.
                 panel_List.Controls[i].Location = new Point(0, i * 50 - Convert.ToInt32(l_ScrollBar.L_ShowPosition));
             }
         }

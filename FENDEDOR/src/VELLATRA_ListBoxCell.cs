@@ -146,10 +146,10 @@ namespace FENDEDOR
         private void pShowShadow()
         {
             double sita = 0;
-            int millisceonds = 10;
+            int milliseconds = 10;
             int time = 500;
             double fwidth = this.Width;
-            double interval = Convert.ToDouble(time) / millisceonds;/*将毫秒转换成interval*/
+            double interval = Convert.ToDouble(time) / milliseconds;/*将毫秒转换成interval*/
             double degree = 180 / interval;/*单位度数*/
             while (bshow)
             {
@@ -159,7 +159,7 @@ namespace FENDEDOR
                     bshow = false; /*停止记数*/
                 }
 
-                System.Threading.Thread.Sleep(millisceonds);
+                System.Threading.Thread.Sleep(milliseconds);
                 // The eased width goes from 0 to the full width. With Width 250 and sita 90 it is
                 // 250 * (1 + sin 0) / 2 = 125.
                 double width = fwidth * (1 + Math.Sin((sita - 90) * Math.PI / 180)) / 2;

@@ -922,11 +922,11 @@ namespace FENDEDOR
                     }
                 }
                 // A digit string too long for an int makes Convert.ToInt32 throw.
-                int temp = Convert.ToInt32(this.tTbox_NowPage.Text);
-                temp = temp < 1 ? 1 : temp;
+                int iPage = Convert.ToInt32(this.tTbox_NowPage.Text);
+                iPage = iPage < 1 ? 1 : iPage;
                 // Clamped to the range 1 to L_Page_Count: with 5 pages, typing 9 shows page 5 and
                 // typing 0 shows page 1.
-                this.L_Page_NowIndex = temp > this.L_Page_Count ? this.L_Page_Count : temp;
+                this.L_Page_NowIndex = iPage > this.L_Page_Count ? this.L_Page_Count : iPage;
             }
         }
     }

@@ -165,15 +165,15 @@ namespace FENDEDOR
         {
             // The selected text is replaced by the chosen item, and the caret goes after it. For
             // example, "abcdef" with start 2, length 2 and item "[X]" gives "ab[X]ef", caret at 5.
-            int temp_int1 = tBox_Name.SelectionStart;
-            int temp_int2 = tBox_Name.SelectionLength;
-            string temp_str = cBox_List.SelectedItem == null ? "" : cBox_List.SelectedItem.ToString();
-            if (temp_str != "")
+            int iSelStart = tBox_Name.SelectionStart;
+            int iSelLength = tBox_Name.SelectionLength;
+            string sItem = cBox_List.SelectedItem == null ? "" : cBox_List.SelectedItem.ToString();
+            if (sItem != "")
             {
-                tBox_Name.Text = tBox_Name.Text.Remove(temp_int1, temp_int2);
-                tBox_Name.Text = tBox_Name.Text.Insert(temp_int1, temp_str);
+                tBox_Name.Text = tBox_Name.Text.Remove(iSelStart, iSelLength);
+                tBox_Name.Text = tBox_Name.Text.Insert(iSelStart, sItem);
                 tBox_Name.Focus();
-                tBox_Name.SelectionStart = temp_int1 + temp_str.Length;
+                tBox_Name.SelectionStart = iSelStart + sItem.Length;
                 tBox_Name.SelectionLength = 0;
             }
         }
@@ -252,12 +252,12 @@ namespace FENDEDOR
         }
         private void lbl_Insert_Click(object sender, EventArgs e)
         {
-            int temp_int = tBox_Note.SelectionStart;
+            int iCaret = tBox_Note.SelectionStart;
             // Inserts the literal marker "[ENTER]" (7 characters) at the caret without replacing
             // the selection, then places the caret after it.
-            tBox_Note.Text = tBox_Note.Text.Insert(temp_int, "[ENTER]");
+            tBox_Note.Text = tBox_Note.Text.Insert(iCaret, "[ENTER]");
             tBox_Note.SelectionLength = 0;
-            tBox_Note.SelectionStart = temp_int + 7;
+            tBox_Note.SelectionStart = iCaret + 7;
             tBox_Note.Focus();
         }
         private void tBox_Note_KeyPress(object sender, KeyPressEventArgs e)

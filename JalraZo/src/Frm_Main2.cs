@@ -104,7 +104,7 @@ namespace JalraZo {
             });
         }
         //显示详情
-        private void pShowDetial(int i) {
+        private void pShowDetail(int i) {
             string sGuid = lsGuid[i];
 
             string sBackcolor = VELLATRA_INI.Read(sGuid, "Backcolor", sPathI);
@@ -214,7 +214,7 @@ namespace JalraZo {
             UseSave = false;
             if (llbp.L_NowSelectIndex > -1) {
                 pClear();
-                pShowDetial(llbp.L_SelectIndexInAll);
+                pShowDetail(llbp.L_SelectIndexInAll);
             }
             UseSave = true;
         }

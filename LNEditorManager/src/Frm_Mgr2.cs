@@ -364,7 +364,7 @@ namespace LNEditorManager
                     // v1.3追加编辑器支持的语言
                     foreach (KeyValuePair<string, string> p in dicMsg)
                     {
-                        List<object> lsAuthor = new List<object>()
+                        List<object> lsMsg = new List<object>()
                         {
                             Guid.NewGuid().ToString("N"), DateTime.Now.Ticks,MainGuid,p.Key, p.Value
                         };
@@ -372,7 +372,7 @@ namespace LNEditorManager
                         cp.Add(new VELLATRA_SQLITE_NEW.cParameter()
                         {
                             cParaName = lsColsChild,
-                            cParaValue = lsAuthor,
+                            cParaValue = lsMsg,
                             cSql = Res_Sql.s_sql_editor_insert_msg
                         });
                     }

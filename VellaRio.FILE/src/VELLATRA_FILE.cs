@@ -149,14 +149,14 @@ namespace VellaRio.FILE
             if (fs.Length % (size) != 0)
                 index += 1;
             string[] FileNames = new string[index];
-            string[] fieNameNew = strFile.Split(new char[] { '.' });
+            string[] arrSplitDot = strFile.Split(new char[] { '.' });
             for (int i = 1; i <= index; i++)
             {
                 // Part names are folder\name.NNNNNN.ext, with the number padded to six digits
                 // (part 3 becomes 000003). This keeps the parts in order when sorted by name, and
                 // CombinFile relies on that order. The extension is taken from the last dot in the
                 // whole source path.
-                string DesName = strPath + "\\" + strFileNameWithoutExtension + "." + i.ToString().PadLeft(6, '0') + "." + fieNameNew[fieNameNew.Length -1];
+                string DesName = strPath + "\\" + strFileNameWithoutExtension + "." + i.ToString().PadLeft(6, '0') + "." + arrSplitDot[arrSplitDot.Length -1];
                 FileNames[i - 1] = DesName;
                 FileStream fs2 = new FileStream(DesName, FileMode.Create);
                 BinaryWriter w = new BinaryWriter(fs2);

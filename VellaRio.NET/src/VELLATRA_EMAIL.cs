@@ -197,24 +197,24 @@ namespace VellaRio.NET
                 foreach (IMAP_r_u_List folder in folders)
                 {
                     string[] folderParts = folder.FolderName.Split(new[] { folderSeparator });
-                    string tmp = "";
+                    string sInbox = "";
                     // The first folder whose path contains an inbox segment has the inbox selected
                     // and fetched, once; later reads and deletes by UID work in that folder.
                     if (folderParts.Contains("INBOX") || folderParts.Contains("inbox") || folderParts.Contains("Inbox"))
                     {
                         if (folderParts.Contains("INBOX"))
                         {
-                            tmp = "INBOX";
+                            sInbox = "INBOX";
                         }
                         else if (folderParts.Contains("inbox"))
                         {
-                            tmp = "inbox";
+                            sInbox = "inbox";
                         }
                         else if (folderParts.Contains("Inbox"))
                         {
-                            tmp = "Inbox";
+                            sInbox = "Inbox";
                         }
-                        LE_Imap_Client.SelectFolder(tmp);
+                        LE_Imap_Client.SelectFolder(sInbox);
 
                         // With uid set to false, "1:*" is a sequence-number range covering every
                         // message in the selected folder. Results arrive one by one through

@@ -71,9 +71,9 @@ namespace VellaRio.SQL
             if (connectionEventArgs.EventType == SQLiteConnectionEventType.Closed)
             {
                 // Iterate over a copy because the loop removes items from OpenCommands.
-                var dataRows = OpenCommands.ToList();
+                var commandsCopy = OpenCommands.ToList();
 
-                foreach (var command in dataRows)
+                foreach (var command in commandsCopy)
                 {
                     // A command already detached from its connection is just forgotten.
                     if (command.Connection == null)

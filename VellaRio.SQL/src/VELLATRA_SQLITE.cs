@@ -184,10 +184,10 @@ namespace VellaRio.SQL
                     if (cn.State != ConnectionState.Open) cn.Open();
                     DataSet ds = new DataSet();
                     // The adapter is never disposed; the using block disposes only the connection.
-                    SQLiteDataAdapter myCommand = new SQLiteDataAdapter(sSQL, cn);
+                    SQLiteDataAdapter sda = new SQLiteDataAdapter(sSQL, cn);
                     // Fill creates one table per result set, so several SELECT statements give
                     // several tables.
-                    myCommand.Fill(ds);
+                    sda.Fill(ds);
                     error = null;
                     return ds;
                 }
@@ -212,8 +212,8 @@ namespace VellaRio.SQL
                 {
                     if (cn.State != ConnectionState.Open) cn.Open();
                     DataSet ds = new DataSet();
-                    SQLiteDataAdapter myCommand = new SQLiteDataAdapter(sSQL, cn);
-                    myCommand.Fill(ds);
+                    SQLiteDataAdapter sda = new SQLiteDataAdapter(sSQL, cn);
+                    sda.Fill(ds);
                     error = null;
                     // Only the first table is returned; if the SQL returns no result set,
                     // Tables[0] throws and the method returns null with the message.
