@@ -124,10 +124,10 @@ namespace DrareTec
             double dSinY_In = Convert.ToDouble(iMoveY_Distance);
             // dZ spreads 180° over the steps. With 30 steps, dZ = 6°, so step 15 hits -180°, where
             // the sine is 0, which is half the distance.
-            double dZ_In = (360.00 / 2) / Convert.ToDouble(iStepIn);
+            double dZ_In = (360.00 / 2) / iStepIn;
             double dSinX_Out = Convert.ToDouble(iMoveOutX_Distance);
             double dSinY_Out = Convert.ToDouble(iMoveOutY_Distance);
-            double dZ_Out = (360.00 / 2) / Convert.ToDouble(iStepOut);
+            double dZ_Out = (360.00 / 2) / iStepOut;
             // All showing, moving, resizing and closing runs on this separate thread, so Animate
             // returns at once. The thread is created with default settings, so it is a foreground
             // thread and keeps the process alive until the window closes.

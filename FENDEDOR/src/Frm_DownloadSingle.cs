@@ -220,7 +220,6 @@ namespace FENDEDOR
                 // seconds, with a negative difference counted as 0. For example, 1,048,576 bytes
                 // in 1,000 ms with unit MB gives 1 MB/s.
                 var lw_speed = Math.Round(Convert.ToDouble(e.BytesReceived - lRecived_LastAll >= 0 ? (e.BytesReceived - lRecived_LastAll) : 0) / pGetUnit(sUnit) / (Convert.ToDouble(stopWatch.ElapsedMilliseconds) / 1000), 2);
-                var lw_eta = Math.Round(Convert.ToDouble(e.TotalBytesToReceive - e.BytesReceived) / pGetUnit(sUnit) / lw_speed, 0);
                 pSet_Lbl_Speed(lw_speed.ToString() + " " + sUnit + "/s");
                 pSet_Lbl_Received(Math.Round(Convert.ToDouble(e.BytesReceived) / pGetUnit(sUnit), 2).ToString() + " " + sUnit);
                 pSet_PBar(e.ProgressPercentage);

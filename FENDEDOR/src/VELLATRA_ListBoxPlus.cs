@@ -112,8 +112,7 @@ namespace FENDEDOR
                 List<string> r_List = new List<string>();
                 for (int i = 0; i < lBox_List.Items.Count; i++)
                 {
-                    string str = lBox_List.Items[i].ToString();
-                    r_List.Add(str);
+                    r_List.Add(lBox_List.Items[i].ToString());
                 }
                 return r_List;
             }

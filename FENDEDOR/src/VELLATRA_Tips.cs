@@ -15,8 +15,7 @@ namespace FENDEDOR
         public static void Show(IntPtr hWnd, TipsType tipsType, string l_Msg, Point l_Location, AnimateWindowFlags l_In
             , AnimateWindowFlags l_Out)
         {
-            Frm_Tips l_tips = new Frm_Tips(hWnd, tipsType, l_Msg, l_Location, l_In, l_Out);
-            l_tips.Show();
+            new Frm_Tips(hWnd, tipsType, l_Msg, l_Location, l_In, l_Out).Show();
         }
         /// <summary>
         /// Adds only the display time. Every value not passed here is left for Frm_Tips to choose.
@@ -24,31 +23,27 @@ namespace FENDEDOR
         public static void Show(IntPtr hWnd, TipsType tipsType, string l_Msg, Point l_Location, AnimateWindowFlags l_In
             , AnimateWindowFlags l_Out,int l_Time_Stay)
         {
-            Frm_Tips l_tips = new Frm_Tips(hWnd, tipsType, l_Msg, l_Location, l_In, l_Out, l_Time_Stay);
-            l_tips.Show();
+            new Frm_Tips(hWnd, tipsType, l_Msg, l_Location, l_In, l_Out, l_Time_Stay).Show();
         }
         public static void Show(IntPtr hWnd, TipsType tipsType, string l_Msg, Point l_Location,
             AnimateWindowFlags l_In, AnimateWindowFlags l_Out
             , int l_Time_Stay, int l_Time_In, int l_Time_Out)
         {
-            Frm_Tips l_tips = new Frm_Tips(hWnd,tipsType, l_Msg, l_Location, l_In, l_Out,
-                l_Time_Stay, l_Time_In, l_Time_Out);
-            l_tips.Show();
+            new Frm_Tips(hWnd,tipsType, l_Msg, l_Location, l_In, l_Out,
+                l_Time_Stay, l_Time_In, l_Time_Out).Show();
         }
         public static void Show(IntPtr hWnd, TipsType tipsType, string l_Msg, Point l_Location, AnimateWindowFlags l_In, AnimateWindowFlags l_Out
             , int l_Time_Stay, int l_Time_In, int l_Time_Out, int l_Opacity)
         {
-            Frm_Tips l_tips = new Frm_Tips(hWnd, tipsType, l_Msg, l_Location, l_In, l_Out,
-                l_Time_Stay, l_Time_In, l_Time_Out,l_Opacity);
-            l_tips.Show();
+            new Frm_Tips(hWnd, tipsType, l_Msg, l_Location, l_In, l_Out,
+                l_Time_Stay, l_Time_In, l_Time_Out,l_Opacity).Show();
         }
         public static void Show(IntPtr hWnd,  TipsType tipsType,string l_Msg, Point l_Location, 
             AnimateWindowFlags l_In, AnimateWindowFlags l_Out
             , int l_Time_Stay, int l_Time_In, int l_Time_Out, int l_Opacity,Color l_BackColor,Color l_ForeColor)
         {
-            Frm_Tips l_tips = new Frm_Tips(hWnd,  tipsType,l_Msg, l_Location, l_In, l_Out,
-                l_Time_Stay, l_Time_In, l_Time_Out,l_Opacity,l_BackColor,l_ForeColor);
-            l_tips.Show();
+            new Frm_Tips(hWnd,  tipsType,l_Msg, l_Location, l_In, l_Out,
+                l_Time_Stay, l_Time_In, l_Time_Out,l_Opacity,l_BackColor,l_ForeColor).Show();
         }
         /// <summary>
         /// Takes an accent-bar colour in place of a TipsType, so the bar colour is set directly
@@ -57,9 +52,8 @@ namespace FENDEDOR
         public static void Show(IntPtr hWnd, Color l_BackColor_Bar, string l_Msg, Point l_Location, AnimateWindowFlags l_In, AnimateWindowFlags l_Out
             , int l_Time_Stay, int l_Time_In, int l_Time_Out, int l_Opacity, Color l_BackColor, Color l_ForeColor)
         {
-            Frm_Tips l_tips = new Frm_Tips(hWnd, l_BackColor_Bar, l_Msg, l_Location, l_In, l_Out,
-                l_Time_Stay, l_Time_In, l_Time_Out, l_Opacity, l_BackColor, l_ForeColor);
-            l_tips.Show();
+            new Frm_Tips(hWnd, l_BackColor_Bar, l_Msg, l_Location, l_In, l_Out,
+                l_Time_Stay, l_Time_In, l_Time_Out, l_Opacity, l_BackColor, l_ForeColor).Show();
         }
 
     }

@@ -340,9 +340,8 @@ namespace JalraZo {
         private bool pHandleEquals(IntPtr hwnd, int i) {
             string sGuid = lsGuid[i];
             string sHandle = VELLATRA_INI.Read(sGuid, "Handle", sPathI);
-            IntPtr currenHwnd = new IntPtr(Convert.ToInt32(sHandle));
-            bool bll = hwnd == currenHwnd;
-            return bll;
+            IntPtr currentHwnd = new IntPtr(Convert.ToInt32(sHandle));
+            return hwnd == currentHwnd;
         }
 
         protected override void WndProc(ref Message m) {

@@ -68,8 +68,7 @@ namespace LNEditorManager
                 // The assembly is loaded from a byte array rather than a path, so the DLL in the
                 // temp folder is not held open by the load.
                 var assembly = Assembly.Load(VELLATRA_FILE.FileToBytes(sPathEditor));
-                var assemblyCatalog = new AssemblyCatalog(assembly);
-                aggregateCatalog.Catalogs.Add(assemblyCatalog);
+                aggregateCatalog.Catalogs.Add(new AssemblyCatalog(assembly));
                 var container = new CompositionContainer(aggregateCatalog);
                 // This fills the Editor import. A single-valued Import throws when the assembly
                 // exports no IEditor or more than one, and that is reported through the catch

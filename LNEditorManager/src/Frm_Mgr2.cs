@@ -132,9 +132,8 @@ namespace LNEditorManager
                 AggregateCatalog catalog = new AggregateCatalog();
                 // 引用Editor程序集，这个是主程序自带
                 Assembly assembly = Assembly.Load(VELLATRA_FILE.FileToBytes(sPath));
-                AssemblyCatalog catalog1 = new AssemblyCatalog(assembly);
                 // 添加程序集到路径
-                catalog.Catalogs.Add(catalog1);
+                catalog.Catalogs.Add(new AssemblyCatalog(assembly));
                 // 添加完成的集合到容器r
                 CompositionContainer Container = new CompositionContainer(catalog);
                 // 让容器自动注册导出和导入
@@ -427,8 +426,7 @@ namespace LNEditorManager
                 if (File.Exists(sPath))
                 {
                     // 验证DLL正确性
-                    bool iLoad = this.pLoadEditors(sPath);
-                    if (!iLoad)
+                    if (!this.pLoadEditors(sPath))
                     {
                         lsErrPath.Add(L_Func.DBToString(row["FOLDER"]));
                         lsErrGuid.Add(L_Func.DBToString(row["GUID"]));

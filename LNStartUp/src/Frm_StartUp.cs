@@ -251,8 +251,7 @@ namespace LNStartUp
                     return;
                 }
                 // 从5.1开始，每次启动检查一次版本信息，版本不一致就调整数据库
-                bool bNew = pCompareVersion(sVOld, "5.1");    // 比较有没有达到 5.1 版本，达到，则不调整数据库
-                if (bNew)
+                if (pCompareVersion(sVOld, "5.1"))    // 比较有没有达到 5.1 版本，达到，则不调整数据库
                 {
                     List<string> lssql_check_5_1 = new List<string>
                     {

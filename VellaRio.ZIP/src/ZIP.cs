@@ -28,7 +28,7 @@ namespace VellaRio.ZIP
     {
 
         /// <summary>
-        /// 将Dicitionary对象的KeyEntry压缩为Zip文件：
+        /// 将Dictionary对象的KeyEntry压缩为Zip文件：
         /// 一组文件或文件夹创建一个zip
         /// </summary>
         /// <param name="dPathIsFolder">Key为文件或者文件夹的全路径,Value表示是否为文件夹</param>
@@ -138,7 +138,7 @@ namespace VellaRio.ZIP
 
         //新增方法加入文件夹到压缩包
         /// <summary>
-        /// 将Dicitionary对象的KeyEntry压缩为Zip文件：
+        /// 将Dictionary对象的KeyEntry压缩为Zip文件：
         /// 一组文件或文件夹创建一个zip
         /// </summary>
         /// <param name="lscList">
