@@ -82,11 +82,15 @@ namespace ELVOTRO
             List<int> liIndex = ltemp[1] as List<int>;
             VELLATRA_SQLITE_NEW lsqlShare = new VELLATRA_SQLITE_NEW("data source=" + stemp + ";password=" + sUserSqliteP + ";");
             List<string> lstr = new List<string>() { Res_Sql.s_sql_delete_edit, Res_Sql.s_sql_delete_email };
-            for (int i = 0; i < dtMain.Rows.Count; i++)
+            //副本里的每条笔记（过滤器隐藏的也在内），只留下所选的
+            List<string> lsKeep = liIndex.Select(k => L_Func.DBToString(dtMain.Rows[k]["GUID"])).ToList();
+            DataTable dtShare = lsqlShare.GetDataTable(Res_Sql.s_sql_select_main_default, out string sErr);
+            if (!string.IsNullOrEmpty(sErr)) { sender.L_Argument = sErr; return; }
+            for (int i = 0; i < dtShare.Rows.Count; i++)
             {
-                if (!liIndex.Contains(i))
+                string sMainGuid = L_Func.DBToString(dtShare.Rows[i]["GUID"]);
+                if (!lsKeep.Contains(sMainGuid))
                 {
-                    string sMainGuid = L_Func.DBToString(dtMain.Rows[i]["GUID"]);
                     string stemp1 = Res_Sql.s_sql_delete_main_guid.Replace("[GUID]", sMainGuid.Replace("'", "''"));
                     string stemp2 = Res_Sql.s_sql_delete_lattach_mainguid.Replace("[MAINGUID]", sMainGuid.Replace("'", "''"));
                     lstr.Add(stemp1);

@@ -237,7 +237,8 @@ namespace Suite.Tests
                 app.NewNote("kept", "k");
                 string locked = app.NewNote("locked", "l");
                 app.Exec("UPDATE MAIN SET TYPE='1', EDIT='2999-01-01 00:00:00' WHERE GUID='" + locked + "'");   // listed first, not offered
-                Menu("toolBtn_Refresh");
+                On("Frm_Filter", f => { Field<CheckBox>(f, "checkBox_Title").Checked = true; Field<TextBox>(f, "tBox_Title").Text = "ed"; Ok(f); });
+                Menu("设置过滤器ToolStripMenuItem");   // "kept" is hidden from the list, and stays out of the package
                 On("Frm_SelectMulti", f =>
                 {
                     var list = Field<CheckedListBox>(f, "clBox_All");
