@@ -1,12 +1,12 @@
 #!/usr/bin/env bash
 # Loopback mail servers for VELLATRA_EMAIL's runs and tests (Debian 12, as root; idempotent: a second run
 # rewrites the settings and restarts both servers). Dovecot serves IMAP (plain + STARTTLS, and implicit
-# TLS) and hands Postfix's deliveries into the mailbox over LMTP; Postfix takes SMTP (plain + STARTTLS)
-# with SASL logins checked by Dovecot, so a mail sent to the test user is listed over IMAP.
+# TLS) and hands Postfix's deliveries into the mailbox over LMTP; Postfix takes SMTP (plain + STARTTLS, and
+# implicit TLS) with SASL logins checked by Dovecot, so a mail sent to the test user is listed over IMAP.
 # Self-signed certificate for localhost. The same MAIL_* settings (defaults below) point the tests here.
 set -euo pipefail
 MAIL_USER=${MAIL_USER:-note@vellatra.test} MAIL_PSW=${MAIL_PSW:-note-psw}
-MAIL_IMAP_PORT=${MAIL_IMAP_PORT:-10143} MAIL_IMAPS_PORT=${MAIL_IMAPS_PORT:-10993} MAIL_SMTP_PORT=${MAIL_SMTP_PORT:-10025}
+MAIL_IMAP_PORT=${MAIL_IMAP_PORT:-10143} MAIL_IMAPS_PORT=${MAIL_IMAPS_PORT:-10993} MAIL_SMTP_PORT=${MAIL_SMTP_PORT:-10025} MAIL_SMTPS_PORT=${MAIL_SMTPS_PORT:-10465}
 D=/etc/vellatra-mail
 
 export DEBIAN_FRONTEND=noninteractive
@@ -73,6 +73,7 @@ EOF
 cp /usr/share/postfix/master.cf.dist /etc/postfix/master.cf
 postconf -M# smtp/inet
 postconf -Me "$MAIL_SMTP_PORT/inet=$MAIL_SMTP_PORT inet n - n - - smtpd"
+postconf -Me "$MAIL_SMTPS_PORT/inet=$MAIL_SMTPS_PORT inet n - n - - smtpd -o smtpd_tls_wrappermode=yes"
 postconf -F '*/*/chroot = n'
 cat > /etc/postfix/main.cf <<EOF
 compatibility_level = 3.6
@@ -102,8 +103,8 @@ dovecot -c $D/dovecot.conf </dev/null >/dev/null 2>&1   # no inherited output: a
 postfix check
 postfix status >/dev/null 2>&1 && postfix stop >/dev/null 2>&1 || true
 postfix start </dev/null >/dev/null 2>&1
-for p in $MAIL_IMAP_PORT $MAIL_IMAPS_PORT $MAIL_SMTP_PORT; do
+for p in $MAIL_IMAP_PORT $MAIL_IMAPS_PORT $MAIL_SMTP_PORT $MAIL_SMTPS_PORT; do
   for i in $(seq 50); do (exec 3<>/dev/tcp/localhost/$p) 2>/dev/null && break; sleep 0.2; done
   (exec 3<>/dev/tcp/localhost/$p) 2>/dev/null || { echo "mail: nothing listens on port $p"; exit 1; }
 done
-echo "mail: IMAP $MAIL_IMAP_PORT (STARTTLS), IMAPS $MAIL_IMAPS_PORT, SMTP $MAIL_SMTP_PORT (STARTTLS) on localhost; user $MAIL_USER"
+echo "mail: IMAP $MAIL_IMAP_PORT (STARTTLS), IMAPS $MAIL_IMAPS_PORT, SMTP $MAIL_SMTP_PORT (STARTTLS), SMTPS $MAIL_SMTPS_PORT on localhost; user $MAIL_USER"

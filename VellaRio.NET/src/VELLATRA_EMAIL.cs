@@ -102,7 +102,7 @@ namespace VellaRio.NET
                 //Smtp客户端
                 System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(LE_SMTP, LE_SMTP_PORT);
                 client.Credentials = new System.Net.NetworkCredential(LE_USER, LE_PSW);
-                // Both SSL and TLS set EnableSsl, so only NO sends in plain text.
+                // TLS sets EnableSsl (STARTTLS); SSL is sent through MailKit below.
                 client.EnableSsl = LE_SMTP_MODE == EncryptionMethod.NO ? false : true;
                 //MailMessage邮件对象
                 System.Net.Mail.MailMessage mMailMessage = new System.Net.Mail.MailMessage();
@@ -130,12 +130,24 @@ namespace VellaRio.NET
                     {
                         System.Net.Mail.Attachment attch = new System.Net.Mail.Attachment(Attachments[key]);
                         attch.Name = key;/*附件显示的名字*/
+                        attch.ContentDisposition.FileName = key;
                         mMailMessage.Attachments.Add(attch);
                     }
                 }
                 //执行邮件发送
-                //发送邮件
-                client.Send(mMailMessage);
+                //发送邮件：SSL 是连上即 TLS（如 465 端口），System.Net.Mail 只会 STARTTLS，交给 MailKit
+                if (LE_SMTP_MODE == EncryptionMethod.SSL)
+                {
+                    using (MailKit.Net.Smtp.SmtpClient sslClient = new MailKit.Net.Smtp.SmtpClient())
+                    {
+                        sslClient.Connect(LE_SMTP, LE_SMTP_PORT, MailKit.Security.SecureSocketOptions.SslOnConnect);
+                        sslClient.Authenticate(LE_USER, LE_PSW);
+                        sslClient.Send(MimeKit.MimeMessage.CreateFromMailMessage(mMailMessage));
+                        sslClient.Disconnect(true);
+                    }
+                }
+                else
+                    client.Send(mMailMessage);
                 //调用Dispose()或close()放可解决
                 mMailMessage.Dispose();
                 return "";

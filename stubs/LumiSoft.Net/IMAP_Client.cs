@@ -25,7 +25,7 @@ namespace LumiSoft.Net.TCP
 
 namespace LumiSoft.Net.SMTP.Client
 {
-    /// <summary>VELLATRA_EMAIL names this namespace but sends through System.Net.Mail: nothing here is called.</summary>
+    /// <summary>VELLATRA_EMAIL names this namespace but sends through System.Net.Mail and MailKit: nothing here is called.</summary>
     internal static class SMTP_Client { }
 }
 

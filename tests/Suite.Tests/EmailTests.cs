@@ -16,7 +16,7 @@ namespace Suite.Tests
         static string Env(string name, string value) { return Environment.GetEnvironmentVariable(name) ?? value; }
         static readonly string Host = Env("MAIL_HOST", "localhost"), User = Env("MAIL_USER", "note@vellatra.test"), Psw = Env("MAIL_PSW", "note-psw");
         static readonly int ImapPort = int.Parse(Env("MAIL_IMAP_PORT", "10143")), ImapsPort = int.Parse(Env("MAIL_IMAPS_PORT", "10993")),
-            SmtpPort = int.Parse(Env("MAIL_SMTP_PORT", "10025")), DownPort = int.Parse(Env("MAIL_DOWN_PORT", "1"));
+            SmtpPort = int.Parse(Env("MAIL_SMTP_PORT", "10025")), SmtpsPort = int.Parse(Env("MAIL_SMTPS_PORT", "10465")), DownPort = int.Parse(Env("MAIL_DOWN_PORT", "1"));
         static int handshakes;
 
         // The servers' certificate is self-signed: accept it, and count the TLS handshakes.
@@ -27,7 +27,7 @@ namespace Suite.Tests
 
         static VELLATRA_EMAIL Mailbox(EncryptionMethod imap = EncryptionMethod.NO, EncryptionMethod smtp = EncryptionMethod.NO, string psw = null)
         {
-            return new VELLATRA_EMAIL(User, psw ?? Psw, Host, imap, imap == EncryptionMethod.SSL ? ImapsPort : ImapPort, Host, smtp, SmtpPort);
+            return new VELLATRA_EMAIL(User, psw ?? Psw, Host, imap, imap == EncryptionMethod.SSL ? ImapsPort : ImapPort, Host, smtp, smtp == EncryptionMethod.SSL ? SmtpsPort : SmtpPort);
         }
 
         static void Ok(string result)
@@ -66,6 +66,7 @@ namespace Suite.Tests
 
         [Theory]
         [InlineData(EncryptionMethod.NO)]
+        [InlineData(EncryptionMethod.SSL)]
         [InlineData(EncryptionMethod.TLS)]
         public void SendMail_ToOneself_WithAttachment(EncryptionMethod smtp)
         {
