@@ -205,7 +205,7 @@ namespace ELVOTRO
                     string sError = (string)lpm_GetEmailMsg.L_Argument;
                     if (string.IsNullOrEmpty(sError))
                     {
-                        tBox_Body.Text = leEmail.LE_MailMsg.BodyText;
+                        tBox_Body.Text = string.IsNullOrEmpty(leEmail.LE_MailMsg.BodyText) ? pHtmlToText(leEmail.LE_MailMsg.BodyHtmlText) : leEmail.LE_MailMsg.BodyText;
                         tBox_Title.Focus();
                         tBox_Title.SelectionStart = tBox_Title.SelectionLength;
                     }

@@ -88,8 +88,8 @@ namespace Suite.Tests
             string note = app.NewNote("target", "old");
             string add = "[ELVOTRO][NEW]r" + tag, cover = "[ELVOTRO][EDIT][" + note + "]", append = "[ELVOTRO][EDIT]" + note,
                 del = "[ELVOTRO][NEW]d" + tag, clear = "[ELVOTRO][NEW]c" + tag;
-            foreach (var m in new[] { (add, "remote body"), (cover, "new text"), (append, "more text"), (del, "x"), (clear, "y") })
-                Assert.Equal("", box.SendMail(m.Item1, m.Item2, null, new List<string> { User }));
+            foreach (var m in new[] { (add, "remote body"), (cover, "<p>new text</p>"), (append, "more text"), (del, "x"), (clear, "y") })
+                Assert.Equal("", box.SendMail(m.Item1, m.Item2, null, new List<string> { User }, m.Item2.StartsWith("<")));   // the cover is sent as HTML only
             Listed(tag, 3);
             Listed(note, 2);
 
