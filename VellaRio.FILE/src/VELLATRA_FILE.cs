@@ -357,8 +357,9 @@ namespace VellaRio.FILE
         public static void CopyDir(string sourcePath, string destPath)
         {
             // Target paths are formed by replacing every occurrence of sourcePath inside each
-            // path. Folders are created first so that File.Copy has somewhere to write. Files that
-            // already exist are overwritten.
+            // path. Folders, destPath itself included, are created first so that File.Copy has
+            // somewhere to write. Files that already exist are overwritten.
+            Directory.CreateDirectory(destPath);
             foreach (string dirPath in Directory.GetDirectories(sourcePath, "*", SearchOption.AllDirectories)) Directory.CreateDirectory(dirPath.Replace(sourcePath, destPath));
             foreach (string newPath in Directory.GetFiles(sourcePath, "*.*", SearchOption.AllDirectories)) File.Copy(newPath, newPath.Replace(sourcePath, destPath), true);
         }

@@ -104,6 +104,8 @@ namespace Suite.Tests
                 VELLATRA_FILE.CopyDir(t.P("src"), t.P("copy"));
                 VELLATRA_FILE.CopyDir2(t.P("src"), t.P("copy2"));
                 Assert.Equal(new byte[] { 1, 2, 3 }, VELLATRA_FILE.FileToBytes(t.P("copy", "inner", "b.bin")));
+                VELLATRA_FILE.CopyDir(t.P("src", "inner"), t.P("flat"));   // files only: the new folder is made too
+                Assert.True(File.Exists(t.P("flat", "b.bin")));
                 Assert.True(File.Exists(t.P("copy2", "src", "inner", "b.bin")));
                 Assert.Equal("b", VELLATRA_FILE.PathPlus(t.P("copy", "inner", "b.bin"), true, 1));
                 Assert.Equal(t.P("copy", "inner"), VELLATRA_FILE.PathPlus(t.P("copy", "inner", "b.bin"), true, 0));
