@@ -796,9 +796,9 @@ namespace ELVOTRO
             {
                 if (!bUpDown)
                 {
-                    // With no selection or a single character, shrinking stops once the size is
-                    // under 1 point, because a Font needs a positive size.
-                    if (font.Size < 1)
+                    // With no selection or a single character, shrinking stops at 1 point,
+                    // because a Font needs a positive size.
+                    if (font.Size <= 1)
                         return;
                 }
                 tBox_Body.SelectionFont = new Font(font.Name, bUpDown ? font.Size + 1 : font.Size - 1, font.Style);
@@ -810,7 +810,9 @@ namespace ELVOTRO
                 {
                     addedRichTextBox.Select(selectionEnd + i, 1);
                     // Every selected character moves by one point from its own size, so relative
-                    // size differences are kept.
+                    // size differences are kept; a character at 1 point is not shrunk.
+                    if (!bUpDown && addedRichTextBox.SelectionFont.Size <= 1)
+                        continue;
                     addedRichTextBox.SelectionFont = new Font(addedRichTextBox.SelectionFont.Name, bUpDown ? addedRichTextBox.SelectionFont.Size + 1 : addedRichTextBox.SelectionFont.Size - 1, addedRichTextBox.SelectionFont.Style);
                 }
                 addedRichTextBox.Select(selectionEnd, selectionLength);

@@ -224,6 +224,25 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void FontSizeDown_StopsAtOnePoint_WithAndWithoutASelection()
+        {
+            F<ToolStripButton>("toolBtn_Add").PerformClick();
+            F<ToolStripComboBox>("tcbox_Editor").SelectedIndex = 1;     // answered Yes: convert to rich text
+            Body.Text = "ab";
+            Body.SelectAll();
+            Body.SelectionFont = new Font(Body.Font.FontFamily, 2f);
+            Body.Select(0, 1);
+            F<Button>("btn_FontSize_Down").PerformClick();
+            F<Button>("btn_FontSize_Down").PerformClick();
+            Body.Select(0, 1);
+            Assert.Equal(1f, Body.SelectionFont.Size);
+            Body.SelectAll();
+            F<Button>("btn_FontSize_Down").PerformClick();              // "a" stays at 1, "b" goes to 1
+            Body.Select(1, 1);
+            Assert.Equal(1f, Body.SelectionFont.Size);
+        }
+
+        [Fact]
         public void EditAndSaveAgain_UpdatesTheNoteAndWritesAHistoryRow()
         {
             string guid = NewNote("t1", "first");
