@@ -158,8 +158,9 @@ public class VELLATRA_Popup : ToolStripDropDown
                     loc.X = w.Left + w.Width - Size.Width;
                 if (loc.Y + Size.Height > w.Top + w.Height)
                     loc.Y -= (Size.Height + ctl.Height);
-                _owner = frm;
-                Show(frm, loc, L_Direction);
+                // A drop-down menu belongs to no form: loc is then relative to the drop-down itself.
+                _owner = frm ?? ctl;
+                Show(_owner, loc, L_Direction);
             }
         }
     }

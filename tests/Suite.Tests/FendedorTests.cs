@@ -180,6 +180,23 @@ namespace Suite.Tests
                 popup.Close();
                 Application.DoEvents();
                 Assert.True(popup.IsDisposed);
+
+                // from an item of a drop-down menu, which belongs to no form
+                var menu = new ToolStripDropDownButton("m");
+                var item = new ToolStripMenuItem("i");
+                menu.DropDownItems.Add(item);
+                var strip = new ToolStrip();
+                strip.Items.Add(menu);
+                f.Controls.Add(strip);
+                menu.ShowDropDown();
+                var popup2 = new VELLATRA_Popup(new VELLATRA_Opacity(), false);
+                popup2.L_Show(item);
+                Application.DoEvents();
+                Assert.True(popup2.Visible);
+                popup2.Close();
+                menu.HideDropDown();
+                Application.DoEvents();
+                Assert.True(popup2.IsDisposed);
             }
         }
 
